@@ -1,6 +1,4 @@
 using ARFONT_UTIL;
-using Bin2Image;
-using IASP;
 using System;
 using System.ComponentModel;
 using System.Drawing;

@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Management;
 using System.IO.Ports;
-using WingUtilityExtension;
-using WinDllMain;
 
 namespace QualeRia.ucPanel
 {

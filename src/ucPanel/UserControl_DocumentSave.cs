@@ -10,7 +10,6 @@ using QualeRia.WLAN;
 using QualeRia.Utils;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
-using QualeRia.Features;
 using Font = System.Drawing.Font;
 using Image = System.Drawing.Image;
 
@@ -1031,7 +1030,7 @@ namespace QualeRia.ucPanel
                     // address.
                     do
                     {
-                        ret_value = ePortRead(ref packetBuffer);
+                        ret_value = ePortRead(ref packetBuffer, (uint)packetBuffer.Length);
                         Thread.Sleep(100);
                     } while ((count++ <= 10) && ret_value != true);
 

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.IO;
-using QualeRia.Common;
 using System.Collections.Generic;
 using QualeRia.Utils;
 using System.Threading;

@@ -2,7 +2,7 @@ using System;
 using System.Threading;
 using System.Windows.Forms;
 using QualeRia.Utils;
-using WingUtility;
+using static QualeRia.WingUtility;
 
 namespace QualeRia.ucPanel
 {

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.Threading;
-using QualeRia.WinFormUtility;
 using System.IO;
 using System.Management;
 

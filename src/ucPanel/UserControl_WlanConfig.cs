@@ -123,7 +123,7 @@ namespace QualeRia.ucPanel
 			{
 				// If the country code has no entry in the table, the previous combo selection is
 				// kept.
-				if (astCountryCodeAndChannel[i].intCountryEnum == stWlanConfig.wlan_countryCode)
+				if ((byte)astCountryCodeAndChannel[i].intCountryEnum == stWlanConfig.wlan_countryCode)
 				{
 					comboBox_CountryCode.SelectedIndex = astCountryCodeAndChannel[i].intComboBoxIndex;
 					break;
@@ -610,7 +610,7 @@ namespace QualeRia.ucPanel
 
 			for (int i = 0; i < astCountryCodeAndChannel.Length; i++)
 			{
-				if (astCountryCodeAndChannel[i].intCountryEnum == countryCode)
+				if ((byte)astCountryCodeAndChannel[i].intCountryEnum == countryCode)
 				{
 					if (channel > 14)   // write 14: 2.4GHz
 					{

@@ -11,12 +11,6 @@ namespace QualeRia.ucPanel
 {
     public partial class UserControl_WlanConfig : UserControl
     {
-        public struct CountryCode_Channel
-        {
-            public string strCountryCode;
-            public DC_WIFI_AP_CHANNEL intCountryEnum;
-        }
-
         /// <summary>
         /// Runs the whole read sequence: open the port, send the detection query, check the reply
         /// for the module signature, then request and parse the configuration. The port is closed
