@@ -157,6 +157,7 @@ namespace QualeRia
                 button_MainRefort.Enabled = false;
                 button_Fleet_Management.Enabled = false;
                 button_DeveloperMode.Enabled = true;
+                button_DeveloperMode.Show();
 
                 if (checkBox_slidingmenu.Checked == true)
                 {
@@ -483,7 +484,10 @@ namespace QualeRia
 
             // Fleet management is enabled only for these two model names, compared exactly.
             if((prtConfig.strModel == "LK-P400") || (prtConfig.strModel == "LK-P300"))
+            {
                 button_Fleet_Management.Enabled = true;
+                button_Fleet_Management.Show();
+            }
 	
             FontMgrButton_EnableCheck();
             button_PrintingService.Enabled = true;
