@@ -291,7 +291,8 @@ namespace PrinterStandIn
             }
             catch (SocketException) { }
             catch (ObjectDisposedException) { }
-            Process(c, true);
+            catch (Exception e) { lock (Sync) Note("bad command: " + e.Message); }
+            try { Process(c, true); } catch (Exception) { }
             lock (clients) clients.Remove(s);
             s.Close();
         }
@@ -306,7 +307,7 @@ namespace PrinterStandIn
                 while (p < c.Len)
                 {
                     byte b = c.Buf[p];
-                    if (c.Pad && (b == 0 || (c.Filler && b == 0x20))) { p++; continue; }
+                    if (c.Pad && c.FolderLeft == 0 && (b == 0 || (c.Filler && b == 0x20))) { p++; continue; }
                     c.Filler = false;
                     int n = c.FolderLeft > 0 ? FolderRecord(c, p) : Command(c, p);
                     if (n == 0 && !closing) break;
@@ -327,7 +328,12 @@ namespace PrinterStandIn
 
         void Reply(Conn c, byte[] data)
         {
-            if (data.Length > 0) c.Sock.Send(data);
+            try
+            {
+                if (data.Length > 0) c.Sock.Send(data);
+            }
+            catch (SocketException) { }
+            catch (ObjectDisposedException) { }
         }
 
         void Reply(Conn c, string text)
