@@ -146,7 +146,7 @@ public Boolean Wlan_ComposeWlanConfigurationStructure_INC() //For INC
     }
 
     // wpa encryption type 
-    if (WingUtility.WlanConfig_INC.iwlan_Encryption == Convert.ToByte(WlanEncryption.WPA))
+    if (WingUtility.WlanConfig_INC.iwlan_Encryption == Convert.ToByte(WlanEncryption.WPA) + 0x30)
     {
         if (comboBox_WPAAuthentication.SelectedIndex == 0)
         {
