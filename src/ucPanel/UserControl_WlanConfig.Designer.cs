@@ -269,6 +269,7 @@ namespace QualeRia.ucPanel
             this.textBox_SSID.TabIndex = 13;
             this.textBox_SSID.TextChanged += new System.EventHandler(this.textBox_SSID_TextChanged);
             this.textBox_SSID.Leave += new System.EventHandler(this.textBox_SSID_Leave);
+            this.textBox_SSID.TextChanged += new System.EventHandler(this.Wlan_InputChanged);
             // 
             // label3
             // 
@@ -284,14 +285,12 @@ namespace QualeRia.ucPanel
             this.comboBox_WlanMode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBox_WlanMode.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.comboBox_WlanMode.FormattingEnabled = true;
-            this.comboBox_WlanMode.Items.AddRange(new object[] {
-            "Infrastructure",
-            "Soft AP"});
             this.comboBox_WlanMode.Location = new System.Drawing.Point(130, 72);
             this.comboBox_WlanMode.Name = "comboBox_WlanMode";
             this.comboBox_WlanMode.Size = new System.Drawing.Size(205, 22);
             this.comboBox_WlanMode.TabIndex = 15;
             this.comboBox_WlanMode.SelectedIndexChanged += new System.EventHandler(this.comboBox_WlanMode_SelectedIndexChanged);
+            this.comboBox_WlanMode.SelectedIndexChanged += new System.EventHandler(this.Wlan_InputChanged);
             // 
             // label4
             // 
@@ -306,14 +305,12 @@ namespace QualeRia.ucPanel
             this.comboBox_WlanBand.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBox_WlanBand.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.comboBox_WlanBand.FormattingEnabled = true;
-            this.comboBox_WlanBand.Items.AddRange(new object[] {
-            "2.4 GHz",
-            "5 GHz"});
             this.comboBox_WlanBand.Location = new System.Drawing.Point(130, 98);
             this.comboBox_WlanBand.Name = "comboBox_WlanBand";
             this.comboBox_WlanBand.Size = new System.Drawing.Size(205, 22);
             this.comboBox_WlanBand.TabIndex = 17;
             this.comboBox_WlanBand.SelectedIndexChanged += new System.EventHandler(this.comboBox_WlanBand_SelectedIndexChanged);
+            this.comboBox_WlanBand.SelectedIndexChanged += new System.EventHandler(this.Wlan_InputChanged);
             // 
             // label5
             // 
@@ -333,6 +330,7 @@ namespace QualeRia.ucPanel
             this.comboBox_CountryCode.Size = new System.Drawing.Size(205, 22);
             this.comboBox_CountryCode.TabIndex = 19;
             this.comboBox_CountryCode.SelectedIndexChanged += new System.EventHandler(this.comboBox_CountryCode_SelectedIndexChanged);
+            this.comboBox_CountryCode.SelectedIndexChanged += new System.EventHandler(this.Wlan_InputChanged);
             // 
             // label6
             // 
@@ -352,6 +350,7 @@ namespace QualeRia.ucPanel
             this.comboBox_WlanChannel.Size = new System.Drawing.Size(205, 22);
             this.comboBox_WlanChannel.TabIndex = 21;
             this.comboBox_WlanChannel.SelectedIndexChanged += new System.EventHandler(this.comboBox_WlanChannel_SelectedIndexChanged);
+            this.comboBox_WlanChannel.SelectedIndexChanged += new System.EventHandler(this.Wlan_InputChanged);
             // 
             // label7
             // 
@@ -366,14 +365,12 @@ namespace QualeRia.ucPanel
             this.comboBox_WlanAuthentication.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBox_WlanAuthentication.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.comboBox_WlanAuthentication.FormattingEnabled = true;
-            this.comboBox_WlanAuthentication.Items.AddRange(new object[] {
-            "Open",
-            "Shared Key"});
             this.comboBox_WlanAuthentication.Location = new System.Drawing.Point(130, 176);
             this.comboBox_WlanAuthentication.Name = "comboBox_WlanAuthentication";
             this.comboBox_WlanAuthentication.Size = new System.Drawing.Size(205, 22);
             this.comboBox_WlanAuthentication.TabIndex = 23;
             this.comboBox_WlanAuthentication.SelectedIndexChanged += new System.EventHandler(this.comboBox_WlanAuthentication_SelectedIndexChanged);
+            this.comboBox_WlanAuthentication.SelectedIndexChanged += new System.EventHandler(this.Wlan_InputChanged);
             // 
             // label8
             // 
@@ -399,6 +396,7 @@ namespace QualeRia.ucPanel
             this.comboBox_Encryption.Size = new System.Drawing.Size(205, 22);
             this.comboBox_Encryption.TabIndex = 25;
             this.comboBox_Encryption.SelectedIndexChanged += new System.EventHandler(this.comboBox_Encryption_SelectedIndexChanged);
+            this.comboBox_Encryption.SelectedIndexChanged += new System.EventHandler(this.Wlan_InputChanged);
             // 
             // groupBox2
             // 
@@ -437,6 +435,7 @@ namespace QualeRia.ucPanel
             this.checkBox_DhcpEnable.Text = "DHCP";
             this.checkBox_DhcpEnable.UseVisualStyleBackColor = true;
             this.checkBox_DhcpEnable.CheckedChanged += new System.EventHandler(this.checkBox_DhcpEnable_CheckedChanged);
+            this.checkBox_DhcpEnable.CheckedChanged += new System.EventHandler(this.Wlan_InputChanged);
             // 
             // label9
             // 
@@ -464,6 +463,7 @@ namespace QualeRia.ucPanel
             this.ipCtl_IPAddr.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_IPAddr_KeyPress);
             this.ipCtl_IPAddr.Leave += new System.EventHandler(this.textBox_IPAddr_Leave);
             this.ipCtl_IPAddr.TextChanged += new System.EventHandler(this.textBox_IPAddr_TextChanged);
+            this.ipCtl_IPAddr.TextChanged += new System.EventHandler(this.Wlan_InputChanged);
             // 
             // label10
             // 
@@ -489,6 +489,7 @@ namespace QualeRia.ucPanel
             this.ipCtl_SubnetMask.Text = "...";
             this.ipCtl_SubnetMask.Leave += new System.EventHandler(this.textBox_SubnetMask_Leave);
             this.ipCtl_SubnetMask.TextChanged += new System.EventHandler(this.textBox_SubnetMask_TextChanged);
+            this.ipCtl_SubnetMask.TextChanged += new System.EventHandler(this.Wlan_InputChanged);
             // 
             // label11
             // 
@@ -514,6 +515,7 @@ namespace QualeRia.ucPanel
             this.ipCtl_Gateway.Text = "...";
             this.ipCtl_Gateway.Leave += new System.EventHandler(this.textBox_Gateway_Leave);
             this.ipCtl_Gateway.TextChanged += new System.EventHandler(this.textBox_Gateway_TextChanged);
+            this.ipCtl_Gateway.TextChanged += new System.EventHandler(this.Wlan_InputChanged);
             // 
             // label12
             // 
@@ -539,6 +541,7 @@ namespace QualeRia.ucPanel
             this.ipCtl_DNS.Text = "...";
             this.ipCtl_DNS.Leave += new System.EventHandler(this.textBox_DNS_Leave);
             this.ipCtl_DNS.TextChanged += new System.EventHandler(this.textBox_DNS_TextChanged);
+            this.ipCtl_DNS.TextChanged += new System.EventHandler(this.Wlan_InputChanged);
             // 
             // label13
             // 
@@ -557,6 +560,7 @@ namespace QualeRia.ucPanel
             this.textBox_Hostname.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_Hostname_KeyPress);
             this.textBox_Hostname.Leave += new System.EventHandler(this.textBox_Hostname_Leave);
             this.textBox_Hostname.TextChanged += new System.EventHandler(this.textBox_Hostname_TextChanged);
+            this.textBox_Hostname.TextChanged += new System.EventHandler(this.Wlan_InputChanged);
             // 
             // label14
             // 
@@ -575,6 +579,7 @@ namespace QualeRia.ucPanel
             this.textBox_TcpPort.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_TcpPort_KeyPress);
             this.textBox_TcpPort.Leave += new System.EventHandler(this.textBox_TcpPort_Leave);
             this.textBox_TcpPort.TextChanged += new System.EventHandler(this.textBox_TcpPort_TextChanged);
+            this.textBox_TcpPort.TextChanged += new System.EventHandler(this.Wlan_InputChanged);
             // 
             // checkBox_LPD
             // 
@@ -586,6 +591,7 @@ namespace QualeRia.ucPanel
             this.checkBox_LPD.Text = "LPD";
             this.checkBox_LPD.UseVisualStyleBackColor = true;
             this.checkBox_LPD.CheckedChanged += new System.EventHandler(this.checkBox_LPD_CheckedChanged);
+            this.checkBox_LPD.CheckedChanged += new System.EventHandler(this.Wlan_InputChanged);
             // 
             // checkBox_FTP
             // 
@@ -597,6 +603,7 @@ namespace QualeRia.ucPanel
             this.checkBox_FTP.Text = "FTP";
             this.checkBox_FTP.UseVisualStyleBackColor = true;
             this.checkBox_FTP.CheckedChanged += new System.EventHandler(this.checkBox_FTP_CheckedChanged);
+            this.checkBox_FTP.CheckedChanged += new System.EventHandler(this.Wlan_InputChanged);
             // 
             // label15
             // 
@@ -614,6 +621,7 @@ namespace QualeRia.ucPanel
             this.textBox_LPDQName.TabIndex = 43;
             this.textBox_LPDQName.Leave += new System.EventHandler(this.textBox_LPDQName_Leave);
             this.textBox_LPDQName.TextChanged += new System.EventHandler(this.textBox_LPDQName_TextChanged);
+            this.textBox_LPDQName.TextChanged += new System.EventHandler(this.Wlan_InputChanged);
             // 
             // groupBox_WPAAuth
             // 
@@ -647,14 +655,12 @@ namespace QualeRia.ucPanel
             this.comboBox_WPAAuthentication.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBox_WPAAuthentication.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.comboBox_WPAAuthentication.FormattingEnabled = true;
-            this.comboBox_WPAAuthentication.Items.AddRange(new object[] {
-            "WPA",
-            "WPA2"});
             this.comboBox_WPAAuthentication.Location = new System.Drawing.Point(150, 20);
             this.comboBox_WPAAuthentication.Name = "comboBox_WPAAuthentication";
             this.comboBox_WPAAuthentication.Size = new System.Drawing.Size(180, 22);
             this.comboBox_WPAAuthentication.TabIndex = 46;
             this.comboBox_WPAAuthentication.SelectedIndexChanged += new System.EventHandler(this.comboBox_WPAAuthentication_SelectedIndexChanged);
+            this.comboBox_WPAAuthentication.SelectedIndexChanged += new System.EventHandler(this.Wlan_InputChanged);
             // 
             // label17
             // 
@@ -677,6 +683,7 @@ namespace QualeRia.ucPanel
             this.comboBox_WPAEncryption.Size = new System.Drawing.Size(180, 22);
             this.comboBox_WPAEncryption.TabIndex = 48;
             this.comboBox_WPAEncryption.SelectedIndexChanged += new System.EventHandler(this.comboBox_WPAEncryption_SelectedIndexChanged);
+            this.comboBox_WPAEncryption.SelectedIndexChanged += new System.EventHandler(this.Wlan_InputChanged);
             // 
             // label18
             // 
@@ -694,6 +701,7 @@ namespace QualeRia.ucPanel
             this.textBox1_WPAKey.Size = new System.Drawing.Size(400, 21);
             this.textBox1_WPAKey.TabIndex = 50;
             this.textBox1_WPAKey.TextChanged += new System.EventHandler(this.textBox1_WPAKey_TextChanged);
+            this.textBox1_WPAKey.TextChanged += new System.EventHandler(this.Wlan_InputChanged);
             // 
             // checkBox_ShowWPAPassword
             // 
@@ -756,6 +764,7 @@ namespace QualeRia.ucPanel
             this.comboBox_UsingKeyID.Size = new System.Drawing.Size(80, 22);
             this.comboBox_UsingKeyID.TabIndex = 54;
             this.comboBox_UsingKeyID.SelectedIndexChanged += new System.EventHandler(this.comboBox_UsingKeyID_SelectedIndexChanged);
+            this.comboBox_UsingKeyID.SelectedIndexChanged += new System.EventHandler(this.Wlan_InputChanged);
             // 
             // label20
             // 
@@ -773,6 +782,7 @@ namespace QualeRia.ucPanel
             this.textBox_KeyID_1.TabIndex = 56;
             this.textBox_KeyID_1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_KeyID_1_KeyPress);
             this.textBox_KeyID_1.TextChanged += new System.EventHandler(this.textBox_KeyID_1_TextChanged);
+            this.textBox_KeyID_1.TextChanged += new System.EventHandler(this.Wlan_InputChanged);
             // 
             // comboBox_KeyID1_CharMode
             // 
@@ -804,6 +814,7 @@ namespace QualeRia.ucPanel
             this.textBox_KeyID_2.TabIndex = 59;
             this.textBox_KeyID_2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_KeyID_2_KeyPress);
             this.textBox_KeyID_2.TextChanged += new System.EventHandler(this.textBox_KeyID_2_TextChanged);
+            this.textBox_KeyID_2.TextChanged += new System.EventHandler(this.Wlan_InputChanged);
             // 
             // comboBox_KeyID2_CharMode
             // 
@@ -835,6 +846,7 @@ namespace QualeRia.ucPanel
             this.textBox_KeyID_3.TabIndex = 62;
             this.textBox_KeyID_3.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_KeyID_3_KeyPress);
             this.textBox_KeyID_3.TextChanged += new System.EventHandler(this.textBox_KeyID_3_TextChanged);
+            this.textBox_KeyID_3.TextChanged += new System.EventHandler(this.Wlan_InputChanged);
             // 
             // comboBox_KeyID3_CharMode
             // 
@@ -866,6 +878,7 @@ namespace QualeRia.ucPanel
             this.textBox_KeyID_4.TabIndex = 65;
             this.textBox_KeyID_4.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_KeyID_4_KeyPress);
             this.textBox_KeyID_4.TextChanged += new System.EventHandler(this.textBox_KeyID_4_TextChanged);
+            this.textBox_KeyID_4.TextChanged += new System.EventHandler(this.Wlan_InputChanged);
             // 
             // comboBox_KeyID4_CharMode
             // 
@@ -922,16 +935,12 @@ namespace QualeRia.ucPanel
             this.comboBox_EnterpriseSecurity.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBox_EnterpriseSecurity.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.comboBox_EnterpriseSecurity.FormattingEnabled = true;
-            this.comboBox_EnterpriseSecurity.Items.AddRange(new object[] {
-            "None",
-            "PEAP",
-            "TTLS",
-            "TLS"});
             this.comboBox_EnterpriseSecurity.Location = new System.Drawing.Point(130, 20);
             this.comboBox_EnterpriseSecurity.Name = "comboBox_EnterpriseSecurity";
             this.comboBox_EnterpriseSecurity.Size = new System.Drawing.Size(200, 22);
             this.comboBox_EnterpriseSecurity.TabIndex = 69;
             this.comboBox_EnterpriseSecurity.SelectedIndexChanged += new System.EventHandler(this.comboBox_EnterpriseSecurity_SelectedIndexChanged);
+            this.comboBox_EnterpriseSecurity.SelectedIndexChanged += new System.EventHandler(this.Wlan_InputChanged);
             // 
             // label25
             // 
@@ -946,13 +955,11 @@ namespace QualeRia.ucPanel
             this.comboBox_Entprz_WPAType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBox_Entprz_WPAType.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.comboBox_Entprz_WPAType.FormattingEnabled = true;
-            this.comboBox_Entprz_WPAType.Items.AddRange(new object[] {
-            "WPA",
-            "WPA2"});
             this.comboBox_Entprz_WPAType.Location = new System.Drawing.Point(130, 46);
             this.comboBox_Entprz_WPAType.Name = "comboBox_Entprz_WPAType";
             this.comboBox_Entprz_WPAType.Size = new System.Drawing.Size(200, 22);
             this.comboBox_Entprz_WPAType.TabIndex = 71;
+            this.comboBox_Entprz_WPAType.SelectedIndexChanged += new System.EventHandler(this.Wlan_InputChanged);
             // 
             // label26
             // 
@@ -970,6 +977,7 @@ namespace QualeRia.ucPanel
             this.textBox_EAPID.Size = new System.Drawing.Size(200, 21);
             this.textBox_EAPID.TabIndex = 73;
             this.textBox_EAPID.TextChanged += new System.EventHandler(this.textBox_EAPID_TextChanged);
+            this.textBox_EAPID.TextChanged += new System.EventHandler(this.Wlan_InputChanged);
             // 
             // label27
             // 
@@ -988,6 +996,7 @@ namespace QualeRia.ucPanel
             this.textBox_EAPPasswd.Size = new System.Drawing.Size(200, 21);
             this.textBox_EAPPasswd.TabIndex = 75;
             this.textBox_EAPPasswd.TextChanged += new System.EventHandler(this.textBox_EAPPasswd_TextChanged);
+            this.textBox_EAPPasswd.TextChanged += new System.EventHandler(this.Wlan_InputChanged);
             // 
             // checkBox_DisplayEAPPassword
             // 
@@ -1016,6 +1025,7 @@ namespace QualeRia.ucPanel
             this.textBox_CA_CertifiedFileName.TabIndex = 78;
             this.textBox_CA_CertifiedFileName.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_CA_CertifiedFileName_KeyPress);
             this.textBox_CA_CertifiedFileName.TextChanged += new System.EventHandler(this.textBox_CA_CertifiedFileName_TextChanged);
+            this.textBox_CA_CertifiedFileName.TextChanged += new System.EventHandler(this.Wlan_InputChanged);
             // 
             // label_ClientCertifiedFileName
             // 
@@ -1033,6 +1043,7 @@ namespace QualeRia.ucPanel
             this.textBox_ClientCertifiedFileName.TabIndex = 80;
             this.textBox_ClientCertifiedFileName.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_ClientCertifiedFileName_KeyPress);
             this.textBox_ClientCertifiedFileName.TextChanged += new System.EventHandler(this.textBox_ClientCertifiedFileName_TextChanged);
+            this.textBox_ClientCertifiedFileName.TextChanged += new System.EventHandler(this.Wlan_InputChanged);
             // 
             // label_PrivateKeyFileName
             // 
@@ -1050,6 +1061,7 @@ namespace QualeRia.ucPanel
             this.textBox_PrivateKeyFileName.TabIndex = 82;
             this.textBox_PrivateKeyFileName.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox_PrivateKeyFileName_KeyPress);
             this.textBox_PrivateKeyFileName.TextChanged += new System.EventHandler(this.textBox_PrivateKeyFileName_TextChanged);
+            this.textBox_PrivateKeyFileName.TextChanged += new System.EventHandler(this.Wlan_InputChanged);
             // 
             // label_PrivateKeyPassword
             // 
@@ -1067,6 +1079,7 @@ namespace QualeRia.ucPanel
             this.textBox_PrivateKeyPassword.Size = new System.Drawing.Size(205, 21);
             this.textBox_PrivateKeyPassword.TabIndex = 84;
             this.textBox_PrivateKeyPassword.TextChanged += new System.EventHandler(this.textBox_PrivateKeyPassword_TextChanged);
+            this.textBox_PrivateKeyPassword.TextChanged += new System.EventHandler(this.Wlan_InputChanged);
             // 
             // openFileDialogWlan
             // 

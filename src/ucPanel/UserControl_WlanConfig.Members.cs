@@ -90,6 +90,17 @@ namespace QualeRia.ucPanel
 
         #endregion
 
+        #region Combo lists of the MOVON layout (index = stored value, as .cs/.2.cs/.4.cs read them)
+
+        string[] Wlan_Mode_Range = new string[] { "Infrastructure", "Soft AP" };                      // WlanMode (stored + 1)
+        string[] Wlan_Band = new string[] { "2.4 GHz", "5 GHz" };
+        string[] Wlan_Authentication_type = new string[] { "Open", "Shared Key" };                    // WIFI_IFACE_AUTH
+        string[] WPA_Authentication_Type = new string[] { "WPA", "WPA2" };
+        string[] Wlan_Enterprise_Security = new string[] { "None", "PEAP", "TTLS", "TLS" };           // WIFI_ENTPRZ_SECURITY
+        string[] ENTPRZ_WPA_Authentication_Type = new string[] { "WPA", "WPA2" };
+
+        #endregion
+
         #region Combo lists of the INC layout (values as the INC block stores them, digit = index)
 
         string[] Wlan_Mode_Range_INC = new string[] { "Ad-Hoc", "Infrastructure", "Soft AP" };                  // WlanMode_INC
@@ -135,14 +146,36 @@ namespace QualeRia.ucPanel
             Channel_Type_11_str = Array.ConvertAll(Channel_Type_11, c => c.ToString());
             Channel_Type_13_str = Array.ConvertAll(Channel_Type_13, c => c.ToString());
             Channel_Type_14_str = Array.ConvertAll(Channel_Type_14, c => c.ToString());
+
+            Wlan_SetComboLists();
         }
 
         /// <summary>
-        /// Prepares the page when it is opened from the main menu: empty fields, and the buttons
-        /// that need a read first disabled.
+        /// Puts the MOVON lists back into the combos that an INC block refills with its own lists.
+        /// </summary>
+        private void Wlan_SetComboLists()
+        {
+            comboBox_WlanMode.Items.Clear();
+            comboBox_WlanMode.Items.AddRange(Wlan_Mode_Range);
+            comboBox_WlanBand.Items.Clear();
+            comboBox_WlanBand.Items.AddRange(Wlan_Band);
+            comboBox_WlanAuthentication.Items.Clear();
+            comboBox_WlanAuthentication.Items.AddRange(Wlan_Authentication_type);
+            comboBox_WPAAuthentication.Items.Clear();
+            comboBox_WPAAuthentication.Items.AddRange(WPA_Authentication_Type);
+            comboBox_EnterpriseSecurity.Items.Clear();
+            comboBox_EnterpriseSecurity.Items.AddRange(Wlan_Enterprise_Security);
+            comboBox_Entprz_WPAType.Items.Clear();
+            comboBox_Entprz_WPAType.Items.AddRange(ENTPRZ_WPA_Authentication_Type);
+        }
+
+        /// <summary>
+        /// Prepares the page when it is opened from the main menu: the default combo lists, empty
+        /// fields, and the buttons that need a read first disabled.
         /// </summary>
         public void InitWlanWindow()
         {
+            Wlan_SetComboLists();
             Reset_WlanSet();
 
             button_GetWlanInfo.Enabled = true;
@@ -189,6 +222,16 @@ namespace QualeRia.ucPanel
             }
             Wlan_GetInfo();
             Wlan_DisableMaintenanceMode();
+        }
+
+        /// <summary>
+        /// A read leaves Set disabled until the user changes something (v1_70.cs Wlan_GetInfo); an
+        /// edit enables it once a block has been read or loaded.
+        /// </summary>
+        private void Wlan_InputChanged(object sender, EventArgs e)
+        {
+            if (NIC_Vendor != 0)
+                button_SetWlanInfo.Enabled = true;
         }
 
         private void button_ReturnToConnectivitySetting_Click(object sender, EventArgs e)
