@@ -7,7 +7,7 @@ using System.Windows.Forms;
 namespace IPAddressControlLib
 {
     /// <summary>
-    /// Edits a dotted IPv4 address in one text box; Text is the address as typed.
+    /// Edits a dotted IPv4 address in one text box.
     /// </summary>
     public class IPAddressControl : UserControl
     {
@@ -39,9 +39,22 @@ namespace IPAddressControlLib
             set { textBox.ReadOnly = value; }
         }
 
+        /// <summary>
+        /// Always four dotted fields, blank ones empty ("..." when cleared), as the real control
+        /// gives it.
+        /// </summary>
         public override string Text
         {
-            get { return textBox.Text; }
+            get
+            {
+                string[] parts = textBox.Text.Split('.');
+                string[] fields = new string[4];
+                for (int i = 0; i < 4; i++)
+                {
+                    fields[i] = (i < parts.Length) ? parts[i].Trim() : string.Empty;
+                }
+                return string.Join(".", fields);
+            }
             set { textBox.Text = value; }
         }
 
