@@ -211,6 +211,11 @@ namespace PrinterStandIn
             w[89] = (byte)'1';                  // iwlan_Mode: infrastructure
             w[90] = 6;                          // iwlan_channel
             w[92] = (byte)'0';                  // iwlan_Encryption: none
+            w[93] = (byte)'0';                  // iwlan_auth
+            w[94] = (byte)'1';                  // iwlan_wep_use_key
+            w[310] = (byte)'0';                 // iwlan_enterprize_security
+            w[643] = (byte)'0';                 // iwlan_LPD_enabled
+            Put(w, 678, "0062");                // iwlan_wifichannel_5gCompatible, iwlan_band
             w[199] = (byte)'0'; w[200] = (byte)'0';
             Put(w, 265, "9100");                // iwlan_portNum
             Put(w, 294, "1.00");                // iwlan_wifi_version
