@@ -78,6 +78,8 @@ namespace QualeRia.ucPanel
         public byte[] baBTMac = new byte[6];
         private TextBox textBox_IPv6;
         Button button_SerialSave;
+        Button buttonWlanConfig;
+        Button button_BTConfig;
         #region Constructor
 
         public UserControl_Connectivity()
@@ -764,6 +766,8 @@ namespace QualeRia.ucPanel
             this.label11 = new System.Windows.Forms.Label();
             this.textBox_IPv6Port = new System.Windows.Forms.TextBox();
             this.button_SerialSave = new System.Windows.Forms.Button();
+            this.buttonWlanConfig = new System.Windows.Forms.Button();
+            this.button_BTConfig = new System.Windows.Forms.Button();
             this.groupBox_Serialsettings.SuspendLayout();
             this.tabControl1.SuspendLayout();
             this.tabPage1.SuspendLayout();
@@ -1113,11 +1117,39 @@ namespace QualeRia.ucPanel
             this.button_SerialSave.UseVisualStyleBackColor = false;
             this.button_SerialSave.Click += new System.EventHandler(this.button_SerialSave_Click);
             // 
+            // buttonWlanConfig
+            // 
+            this.buttonWlanConfig.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(87)))), ((int)(((byte)(87)))), ((int)(((byte)(87)))));
+            this.buttonWlanConfig.Font = new System.Drawing.Font("Arial", 9.25F, System.Drawing.FontStyle.Bold);
+            this.buttonWlanConfig.ForeColor = System.Drawing.SystemColors.ControlLightLight;
+            this.buttonWlanConfig.Location = new System.Drawing.Point(79, 405);
+            this.buttonWlanConfig.Name = "buttonWlanConfig";
+            this.buttonWlanConfig.Size = new System.Drawing.Size(112, 31);
+            this.buttonWlanConfig.TabIndex = 19;
+            this.buttonWlanConfig.Text = "Wi-Fi Settings";
+            this.buttonWlanConfig.UseVisualStyleBackColor = false;
+            this.buttonWlanConfig.Click += new System.EventHandler(this.buttonWlanConfig_Click);
+            // 
+            // button_BTConfig
+            // 
+            this.button_BTConfig.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(87)))), ((int)(((byte)(87)))), ((int)(((byte)(87)))));
+            this.button_BTConfig.Font = new System.Drawing.Font("Arial", 9.25F, System.Drawing.FontStyle.Bold);
+            this.button_BTConfig.ForeColor = System.Drawing.SystemColors.ControlLightLight;
+            this.button_BTConfig.Location = new System.Drawing.Point(196, 405);
+            this.button_BTConfig.Name = "button_BTConfig";
+            this.button_BTConfig.Size = new System.Drawing.Size(112, 31);
+            this.button_BTConfig.TabIndex = 20;
+            this.button_BTConfig.Text = "Bluetooth";
+            this.button_BTConfig.UseVisualStyleBackColor = false;
+            this.button_BTConfig.Click += new System.EventHandler(this.button_BTConfig_Click);
+            // 
             // UserControl_Connectivity
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.AutoScroll = true;
             this.BackColor = System.Drawing.SystemColors.ActiveBorder;
+            this.Controls.Add(this.button_BTConfig);
+            this.Controls.Add(this.buttonWlanConfig);
             this.Controls.Add(this.groupBox_Serialsettings);
             this.Controls.Add(this.button_SerialSave);
             this.Controls.Add(this.tabControl1);
