@@ -587,52 +587,7 @@ namespace QualeRia.ucPanel
 
 			if (comboBox_FW_DownloadList.SelectedIndex == 0)    // select printer F/W
 			{
-				Stream fs = new FileStream(openFileDialog_download.FileName, System.IO.FileMode.Open);
-				datalen = Convert.ToInt32(fs.Length);
-				// The firmware frame is 0x1d 0x7e, a type byte, a 3-byte big-endian data length,
-				// the data, and then one XOR checksum byte. For a 100000-byte file this gives
-				// 100000 + 6 + 1 = 100007 bytes to send.
-				send_size = Convert.ToInt32(fs.Length) + 6 + 1;           // 1 byte CheckSum
-
-				sendbuf[0] = 0x1d;
-				sendbuf[1] = 0x7e;
-                if (WingUtility.prtConfig.strModel.Contains("P400") || WingUtility.prtConfig.strModel.Contains("P300") || WingUtility.prtConfig.strModel.Contains("P201") || WingUtility.prtConfig.strModel.Contains("SLK-SL103"))
-                {
-                    send_size = (datalen + 6 + 1);      // 6 byte header & 1 byte CheckSum 
-                    sendbuf[2] = 0x21;
-                    Array.Clear(dataView, 0, 3);
-                    dataView = BitConverter.GetBytes(datalen);
-                    // BitConverter gives little-endian bytes on Windows, and reversing them makes
-                    // the result big-endian. Indexes 1..3 are then the low three bytes, so the
-                    // length must fit in 24 bits: 100000 becomes 01 86 A0.
-                    Array.Reverse(dataView);
-                    sendbuf[3] = dataView[1];
-                    sendbuf[4] = dataView[2];
-                    sendbuf[5] = dataView[3];
-                }
-                else
-                {
-                    // For these models the data length is fixed rather than taken from the file.
-                    // Only the first 495616 bytes of the image are read, and the header bytes are
-                    // constants matching that length.
-                    datalen = 495616;           // Firmware Image file의 순수 데이터 양은 QL720 : 495616
-                    send_size = (datalen + 6 + 1);       // CPCL 6 byte header & 1 byte CheckSum 
-                    sendbuf[2] = 0x40;
-                    sendbuf[3] = 0x07;
-                    sendbuf[4] = 0x90;
-                    sendbuf[5] = 0x00;
-                }
-                fs.Read(sendbuf, 6, datalen);
-
-				// The checksum is an XOR of the data bytes only. It starts at offset 6, after the
-				// 6-byte header, and excludes the header itself.
-				for (i = 0; i < datalen; i++)
-				{
-					checksum ^= sendbuf[i + 6];
-				}
-
-				sendbuf[send_size - 1] = checksum;
-				fs.Close();
+				send_size = MakePrinterFWFrame(openFileDialog_download.FileName, WingUtility.prtConfig.strModel, sendbuf);
 			}
 			else if (comboBox_FW_DownloadList.SelectedIndex == 1)                   // select SD card
 			{
@@ -664,7 +619,7 @@ namespace QualeRia.ucPanel
                             {
                                 Stream fs = new FileStream(myFiles[fCnt], System.IO.FileMode.Open);
                                 datalen = Convert.ToInt32(fs.Length);
-                                string[] array = myFiles[fCnt].Split('\\');
+                                string[] array = myFiles[fCnt].Split(Path.DirectorySeparatorChar);
                                 // Each file is named on the printer as "parent folder/file name".
                                 // Given ...\fonts\a.fnt, it is sent as "fonts/a.fnt".
                                 string sFilename = array[array.Length - 2] + "/" + array[array.Length - 1];
@@ -892,6 +847,68 @@ namespace QualeRia.ucPanel
 
 			eReleaseUserInterface();
         }
+
+		/// <summary>
+		/// Builds the printer F/W frame of fileName into sendbuf for the model strModel and
+		/// returns its length: header, data and checksum. UserControl_HeaderFW saves this frame
+		/// to a file.
+		/// </summary>
+		public static int MakePrinterFWFrame(string fileName, string strModel, byte[] sendbuf)
+		{
+			byte[] dataView = new byte[3];
+			byte checksum = 0;
+			int datalen = 0;
+			int send_size = 0;
+			int i = 0;
+
+				Stream fs = new FileStream(fileName, System.IO.FileMode.Open);
+				datalen = Convert.ToInt32(fs.Length);
+				// The firmware frame is 0x1d 0x7e, a type byte, a 3-byte big-endian data length,
+				// the data, and then one XOR checksum byte. For a 100000-byte file this gives
+				// 100000 + 6 + 1 = 100007 bytes to send.
+				send_size = Convert.ToInt32(fs.Length) + 6 + 1;           // 1 byte CheckSum
+
+				sendbuf[0] = 0x1d;
+				sendbuf[1] = 0x7e;
+                if (strModel.Contains("P400") || strModel.Contains("P300") || strModel.Contains("P201") || strModel.Contains("SLK-SL103"))
+                {
+                    send_size = (datalen + 6 + 1);      // 6 byte header & 1 byte CheckSum 
+                    sendbuf[2] = 0x21;
+                    Array.Clear(dataView, 0, 3);
+                    dataView = BitConverter.GetBytes(datalen);
+                    // BitConverter gives little-endian bytes on Windows, and reversing them makes
+                    // the result big-endian. Indexes 1..3 are then the low three bytes, so the
+                    // length must fit in 24 bits: 100000 becomes 01 86 A0.
+                    Array.Reverse(dataView);
+                    sendbuf[3] = dataView[1];
+                    sendbuf[4] = dataView[2];
+                    sendbuf[5] = dataView[3];
+                }
+                else
+                {
+                    // For these models the data length is fixed rather than taken from the file.
+                    // Only the first 495616 bytes of the image are read, and the header bytes are
+                    // constants matching that length.
+                    datalen = 495616;           // Firmware Image file의 순수 데이터 양은 QL720 : 495616
+                    send_size = (datalen + 6 + 1);       // CPCL 6 byte header & 1 byte CheckSum 
+                    sendbuf[2] = 0x40;
+                    sendbuf[3] = 0x07;
+                    sendbuf[4] = 0x90;
+                    sendbuf[5] = 0x00;
+                }
+                fs.Read(sendbuf, 6, datalen);
+
+				// The checksum is an XOR of the data bytes only. It starts at offset 6, after the
+				// 6-byte header, and excludes the header itself.
+				for (i = 0; i < datalen; i++)
+				{
+					checksum ^= sendbuf[i + 6];
+				}
+
+				sendbuf[send_size - 1] = checksum;
+				fs.Close();
+			return send_size;
+		}
 
 		/// <summary>
 		/// Sends one prepared record in 8192-byte blocks with 10 ms between blocks, and returns

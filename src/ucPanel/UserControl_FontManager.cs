@@ -1575,7 +1575,7 @@ namespace QualeRia.ucPanel
         // function name : GetScriptString()
         // description   : 
         //-----------------------------------------------------------------------
-        private byte GetScriptString( string sSelectFont )
+        internal static byte GetScriptString( string sSelectFont )
         {
             // "default" comes before the named cases but is only taken when no case matches, so
             // unknown names give 0x01.
