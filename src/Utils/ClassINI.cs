@@ -14,9 +14,13 @@ namespace QualeRia.Utils
     {
         private readonly string path;
 
+        /// <summary>
+        /// The callers write Windows paths ("Languages\\default.ini"); the separator is turned
+        /// into the platform's own.
+        /// </summary>
         public ClassINI(string path)
         {
-            this.path = path;
+            this.path = path.Replace('\\', Path.DirectorySeparatorChar);
         }
 
         public string GetString(string section, string key, string defaultValue = null)

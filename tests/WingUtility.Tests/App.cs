@@ -14,14 +14,16 @@ namespace WingUtility.Tests
     {
         public static readonly List<string> Messages = new List<string>();
         private static Control invoker;
+        private static readonly object startLock = new object();
 
-        static App()
+        private static void Start()
         {
             var ready = new ManualResetEvent(false);
+            Control control = null;
             var thread = new Thread(() =>
             {
-                invoker = new Control();
-                invoker.CreateControl();
+                control = new Control();
+                control.CreateControl();
                 var closer = new System.Windows.Forms.Timer { Interval = 50 };
                 closer.Tick += (s, e) => CloseMessageBoxes();
                 closer.Start();
@@ -32,11 +34,13 @@ namespace WingUtility.Tests
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             ready.WaitOne();
+            invoker = control;
         }
 
         /// <summary>Runs f on the UI thread and returns its result; an exception comes back here.</summary>
         public static T Ui<T>(Func<T> f)
         {
+            lock (startLock) if (invoker == null) Start();
             T result = default(T);
             Exception error = null;
             invoker.Invoke((MethodInvoker)(() => { try { result = f(); } catch (Exception ex) { error = ex; } }));
