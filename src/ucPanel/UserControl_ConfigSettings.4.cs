@@ -263,6 +263,10 @@ namespace QualeRia.ucPanel
                     }
                 }
                 prtConfig.intInterfaceType = comboBoxInterface.SelectedIndex;       // main Tab2
+                // Other models store the interface in the legacy codes (0 Bluetooth, 1 WiFi, 3 both,
+                // else None) that FillConfigurationWindow maps to the list, so they map back here.
+                if (!(WingUtility.prtConfig.strModel == "LK-P400" || WingUtility.prtConfig.strModel == "LK-P300" || WingUtility.prtConfig.strModel == "LK-P201" || WingUtility.prtConfig.strModel == "SLK-SL103"))
+                    prtConfig.intInterfaceType = new int[] { 2, 0, 1, 3 }[comboBoxInterface.SelectedIndex];
             }
 
             if (comboBox_MediaType.SelectedIndex >= 0)
