@@ -761,6 +761,8 @@ namespace QualeRia.ucPanel
 			{
 				// 232 Serial 인터페이스 및 LbhDSps 타입의 Printer에서 3kB 이하의 데이터를 보낼 시 전송 실패하는 문제
 				int prev_progress = -1, progress = 0;
+				// The bar counts percent here; a folder upload before may have left files as its maximum.
+				progressBar_download.Maximum = 100;
 
 				// On serial, models outside the listed four send in 20000-byte blocks instead of
 				// 8192. buffer1 is allocated at 20000 bytes so that it can hold either block size.
