@@ -371,8 +371,9 @@ namespace QualeRia.ucPanel
 								}
 								break;
 							case 4:
-								break;
 							case 5:
+								// ICR and NFC images carry no marker; the model check above is their check.
+								chooseFile = true;
 								break;
 							default:
 								break;
