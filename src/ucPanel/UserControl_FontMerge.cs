@@ -398,6 +398,9 @@ namespace QualeRia.ucPanel
                     // Only *.flsh files are listed. This matches the extension that the padding
                     // tool gives its output.
                     string[] files = Directory.GetFiles(txtFolderPath.Text, "*.flsh");
+                    // Name order, as NTFS lists them: the merge matches names as substrings in list
+                    // order, so "AztecMap" must come before "CompactAztecMap".
+                    Array.Sort(files, StringComparer.OrdinalIgnoreCase);
 
                     listView1.Items.Clear();
                     foreach (var f in files)
