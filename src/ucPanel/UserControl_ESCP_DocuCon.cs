@@ -277,9 +277,9 @@ namespace QualeRia.ucPanel
                 byte[] ImgArray = new byte[EscpIMGFileList.stEscpImgFileInfo[Fileindex].FileSize];
                 Bitmap sourceImage = new Bitmap(Encoding.Default.GetString(EscpIMGFileList.stEscpImgFileInfo[Fileindex].FileName));
 
-                // Cloning into Format1bppIndexed produces the one-bit data that CreatePixelArray
+                // The dither the preview shows produces the one-bit data that CreatePixelArray
                 // locks in the same format.
-                Bitmap NewBitmap = sourceImage.Clone(new Rectangle(0, 0, sourceImage.Width, sourceImage.Height), System.Drawing.Imaging.PixelFormat.Format1bppIndexed);
+                Bitmap NewBitmap = Class1BitDither.ConvertTo1Bit(sourceImage);
                 // The rotation with X flip turns the pixel rows into columns, so the printer
                 // receives vertical byte strips. CreatePixelArray then packs the rotated bitmap,
                 // whose width is the source height.
@@ -340,7 +340,9 @@ namespace QualeRia.ucPanel
             try
             {
                 byte[] destArray;
-                bmp = new Bitmap(orgImg);
+                // A one-bit source is locked as it is (libgdiplus cannot convert to an indexed
+                // format in LockBits).
+                bmp = orgImg.PixelFormat == System.Drawing.Imaging.PixelFormat.Format1bppIndexed ? (Bitmap)orgImg.Clone() : new Bitmap(orgImg);
                 bmpData = bmp.LockBits(new Rectangle(0, 0, bmp.Width, bmp.Height), System.Drawing.Imaging.ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format1bppIndexed);
                 int col_byte = (bmp.Width + 7) / 8;
                 // This is the count of pixels in the last byte that carry image data. Zero means
