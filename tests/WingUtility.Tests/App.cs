@@ -10,7 +10,7 @@ namespace WingUtility.Tests
     /// Runs the program's main form on one UI thread for all tests, closes the message boxes it
     /// shows (keeping their texts in Messages) and reaches its private members by name.
     /// </summary>
-    internal static class App
+    internal static partial class App
     {
         public static readonly List<string> Messages = new List<string>();
         private static Control invoker;

@@ -14,7 +14,7 @@ namespace WingUtility.Tests
     /// One run of the program: a stand-in printer on a free loopback port and the main form,
     /// shown so that Foam_Load joins its panels, connected over the network when asked.
     /// </summary>
-    internal sealed class Session : IDisposable
+    internal sealed partial class Session : IDisposable
     {
         public readonly Printer Printer;
         public readonly MainForm Form;
