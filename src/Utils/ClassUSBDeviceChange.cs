@@ -10,9 +10,9 @@ namespace QualeRia.Utils
     public class ClassUSBDeviceChange : ClassWin32, IDisposable
     {
         /// <summary>
-        /// Posted by WingUtility.ProcessWindowsMessage (WM_USER + 1) so the scan runs outside the notice.
+        /// Posted by WingUtility.ProcessWindowsMessage (WM_APP + 1) so the scan runs outside the notice.
         /// </summary>
-        public const int CUST_MSG_DEVICECHANGE = 0x0401;
+        public const int CUST_MSG_DEVICECHANGE = 0x8001;
 
         private const int DEVICE_NOTIFY_WINDOW_HANDLE = 0;
         private Guid GUID_CLASS_I82930_BULK_XP = new Guid(0x28D78FAD, 0x5A12, 0x11D1, 0xAE, 0x5B, 0x00, 0x00, 0xF8, 0x03, 0xA8, 0xC2);
