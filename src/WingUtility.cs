@@ -2075,8 +2075,8 @@ namespace QualeRia
 
         /// <summary>
         /// Rebuilds the menu column from row 1 down. The POS settings button goes second only when
-        /// POS mode is on. Fleet management and developer mode are left out, so clearing the table
-        /// removes them from the menu.
+        /// POS mode is on. Fleet management goes back to its own row 10, keeping the visibility
+        /// `PrinterIdentified` gave it.
         /// </summary>
         public void ShowPosMenu(bool EnablePosPrinter)
         {
@@ -2107,6 +2107,7 @@ namespace QualeRia
                 this.tableLayoutPanel2.Controls.Add(menuControls[i], 0, i + 1);
                 menuControls[i].Visible = true;
             }
+            this.tableLayoutPanel2.Controls.Add(this.button_Fleet_Management, 0, 10);
             this.tableLayoutPanel2.ResumeLayout();
         }
 

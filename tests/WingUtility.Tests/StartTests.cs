@@ -31,7 +31,8 @@ namespace WingUtility.Tests
                 s.Connected();
                 Assert.Equal("LK-P400", MainForm.prtConfig.strModel);
                 Assert.True(App.Ui(() => s.Get<Button>("button_PrinterSettings").Enabled));
-                Assert.True(App.Ui(() => s.Get<Button>("button_Fleet_Management").Visible));
+                var fleet = s.Get<Button>("button_Fleet_Management");
+                Assert.True(App.Ui(() => fleet.Visible && fleet.Parent == s.Get<TableLayoutPanel>("tableLayoutPanel2")));
             }
         }
     }
