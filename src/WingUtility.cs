@@ -1851,18 +1851,18 @@ namespace QualeRia
         }
 
         /// <summary>
-        /// Refreshes the status line, then rereads and redisplays the configuration. On failure,
-        /// the panel keeps its old values.
+        /// Rereads and redisplays the configuration, then refreshes the status line (the reread
+        /// writes its own text there). On failure, the panel keeps its old values.
         /// </summary>
         private void button_StsRefresh_Click(object sender, EventArgs e)
         {
-            GetPrinterStatus();
             if (ucConfig.goGetPrinterConfiguration() == true)
             {
                 ucConfig.FillConfigurationWindow(prtConfig, true);
                 ucConfig.BT_FillWindow(prtConfig, true);      // Bluetooth Configuration
                 ucConfig.Initialize_ItemChangedFlags();
             }
+            GetPrinterStatus();
         }
 
         /// <summary>
