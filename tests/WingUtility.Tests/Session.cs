@@ -66,7 +66,13 @@ namespace WingUtility.Tests
 
         public void Dispose()
         {
-            App.Ui(() => { Form.Close(); Form.Dispose(); });
+            App.Ui(() =>
+            {
+                // The settings panel's button timer would fire on a disposed form.
+                App.Field<Timer>(Get<UserControl_ConfigSettings>("ucConfig"), "btnEnableTimer").Stop();
+                Form.Close();
+                Form.Dispose();
+            });
             MainForm.PrtConnectionStatus = 0;
             Printer.Stop();
         }

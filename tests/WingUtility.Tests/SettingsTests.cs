@@ -23,13 +23,6 @@ namespace WingUtility.Tests
 
         public static bool Shown(object panel, string field) { return App.Ui(() => App.Field<Control>(panel, field).Visible); }
 
-        /// <summary>Stops the settings panel's 3 s button timer, which would otherwise tick on the
-        /// disposed panel (its control no longer contained) and end the UI thread of all tests.</summary>
-        public void StopTimers()
-        {
-            App.Ui(() => App.Field<System.Windows.Forms.Timer>(Config, "btnEnableTimer").Stop());
-        }
-
         /// <summary>Connects from the Connectivity panel with its method USB (the Win32 stand-in).</summary>
         public void ConnectUsb()
         {
@@ -45,13 +38,6 @@ namespace WingUtility.Tests
     {
         // Offset of BT_MACAddr, where the body of the printer's config block starts (legacy / CIP).
         static int Body(Printer p) { return p.IsLegacy ? 5 : 7; }
-
-        static void With(Session s, Action<Session> test)
-        {
-            using (s)
-                try { test(s); }
-                finally { s.StopTimers(); }
-        }
 
         [Fact]
         public void WrongChallengeAnswer_IdentificationFails()
@@ -73,7 +59,7 @@ namespace WingUtility.Tests
                 }
             }) { IsBackground = true };
             fake.Start();
-            With(new Session(), s =>
+            using (var s = new Session())
             {
                 s.Connect(((IPEndPoint)listener.LocalEndpoint).Port);
                 fake.Join(5000);
@@ -81,13 +67,13 @@ namespace WingUtility.Tests
                 Assert.Contains(Session.Text("IdentificationFail"), Session.Messages());
                 Assert.Equal(0, MainForm.PrtConnectionStatus);
                 Assert.False(App.Ui(() => s.Get<Button>("button_PrinterSettings").Enabled));
-            });
+            }
         }
 
         [Fact]
         public void ConnectOverUsb_ThroughTheWin32StandIn_NoDeviceGivesConnectError()
         {
-            With(new Session("LK-P400"), s =>
+            using (var s = new Session("LK-P400"))
             {
                 Environment.SetEnvironmentVariable("WINGUTILITY_USB_PRINTER", null);
                 s.ConnectUsb();
@@ -104,24 +90,24 @@ namespace WingUtility.Tests
                     Assert.Equal(0, UserControl_Connectivity.prtConn.ConnectivityMethod);
                 }
                 finally { Environment.SetEnvironmentVariable("WINGUTILITY_USB_PRINTER", null); }
-            });
+            }
         }
 
         [Fact]
         public void StatusRefresh_ShowsThePrinterStatus()
         {
-            With(new Session("LK-P400", 1, o => o.CoverOpen = true), s =>
+            using (var s = new Session("LK-P400", 1, o => o.CoverOpen = true))
             {
                 s.Connected();
                 App.Ui(() => App.Click(s.Form, "button_StsRefresh_Click"));
                 Assert.Equal("Cover open!", App.Ui(() => s.Get<Label>("label_StatusDisplayer").Text));
-            });
+            }
         }
 
         [Fact]
         public void ShowSettings_LegacyPath_LK_P41()
         {
-            With(new Session("LK-P41", 3), s =>
+            using (var s = new Session("LK-P41", 3))
             {
                 lock (s.Printer.Sync)
                 {
@@ -138,13 +124,13 @@ namespace WingUtility.Tests
                 Assert.True(Session.Shown(c, "groupBox_powersaverLegacy"));
                 Assert.Equal(0, Session.Of<ComboBox>(c, "comboBox_PowerModeLegacy").SelectedIndex); // 0x30: normal
                 Assert.Equal("Printer", Session.Of<TextBox>(c, "textBox_DeviceName").Text);
-            });
+            }
         }
 
         [Fact]
         public void ShowSettings_CipPath_LK_P400()
         {
-            With(new Session("LK-P400", 0), s =>
+            using (var s = new Session("LK-P400", 0))
             {
                 lock (s.Printer.Sync)
                 {
@@ -161,7 +147,7 @@ namespace WingUtility.Tests
                 Assert.Equal(3, Session.Of<ComboBox>(c, "comboBoxInterface").SelectedIndex);       // BT + Wi-Fi
                 Assert.Equal("00:11:22:33:44:55", Session.Of<Label>(c, "label_BTMac").Text);
                 Assert.Equal("0000", Session.Of<TextBox>(c, "textBox_PinCode").Text);
-            });
+            }
         }
 
         /// <summary>CIP and legacy write paths; the legacy one keeps its interface code (0 Bluetooth).</summary>
@@ -170,7 +156,7 @@ namespace WingUtility.Tests
         [InlineData("LK-P41")]
         public void WriteSettings_ThenReload_ShowsThePrintersNewValues(string model)
         {
-            With(new Session(model), s =>
+            using (var s = new Session(model))
             {
                 s.Connected();
                 var c = s.Config;
@@ -190,13 +176,13 @@ namespace WingUtility.Tests
                 Assert.Contains(Session.Text("ConfigurationReloaded"), Session.Messages());
                 Assert.Equal("15", Session.Of<TextBox>(c, "textBox_Density").Text);
                 Assert.Equal(iface, Session.Of<ComboBox>(c, "comboBoxInterface").SelectedIndex);
-            });
+            }
         }
 
         [Fact]
         public void PosSettings_ReadAndWrite_SL103()
         {
-            With(new Session("SLK-SL103", 0), s =>
+            using (var s = new Session("SLK-SL103", 0))
             {
                 lock (s.Printer.Sync) s.Printer.PosInfo[4] = 1;                 // bMelodyInternelOrExternal
                 s.Connected();
@@ -218,13 +204,13 @@ namespace WingUtility.Tests
                 App.Ui(() => App.Field<ComboBox>(pos, "comboBox_AutoCutter").SelectedIndex = 1);
                 App.Ui(() => App.Click(pos, "buttonConnect_Click"));
                 Assert.Equal(0, Session.Of<ComboBox>(pos, "comboBox_AutoCutter").SelectedIndex);
-            });
+            }
         }
 
         [Fact]
         public void BluetoothPage_FromConnectivityPanel_ShowsThePrintersBluetooth()
         {
-            With(new Session("LK-P400"), s =>
+            using (var s = new Session("LK-P400"))
             {
                 s.Connected();
                 lock (s.Printer.Sync)
@@ -239,13 +225,13 @@ namespace WingUtility.Tests
                 Assert.Equal("AA:BB:CC:00:11:22", Session.Of<Label>(bt, "label_BTMac").Text);
                 Assert.Equal("Shop-7", Session.Of<Label>(bt, "label_DeviceName").Text);
                 Assert.Equal("4321", Session.Of<Label>(bt, "label_PinCode").Text);
-            });
+            }
         }
 
         [Fact]
         public void UsbLost_WarningWindowShown_PrinterButtonsDisabled()
         {
-            With(new Session("LK-P400"), s =>
+            using (var s = new Session("LK-P400"))
             {
                 Environment.SetEnvironmentVariable("WINGUTILITY_USB_PRINTER", "127.0.0.1:" + s.Port);
                 s.ConnectUsb();
@@ -265,14 +251,14 @@ namespace WingUtility.Tests
                     Assert.Equal(0, MainForm.PrtConnectionStatus);
                 }
                 finally { App.Ui(() => warning.Hide()); }
-            });
+            }
         }
 
         /// <summary>The serial line rule of the Connectivity panel: 7 data bits need a parity.</summary>
         [Fact]
         public void SerialCombos_SevenBitsWithoutParity_Refused()
         {
-            With(new Session(), s =>
+            using (var s = new Session())
             {
                 var dataBit = Session.Of<ComboBox>(s.Conn, "comboBox_DataBit");
                 var parity = Session.Of<ComboBox>(s.Conn, "comboBox_Parity");
@@ -286,7 +272,7 @@ namespace WingUtility.Tests
                 App.Ui(() => parity.SelectedIndex = 0);                                    // then NONE
                 Assert.Equal(2, App.Ui(() => parity.SelectedIndex));
                 Assert.Contains(Session.Text("DataBits7"), Session.Messages());
-            });
+            }
         }
 
         /// <summary>Rules of the settings read and the Bluetooth fields: unknown power mode, PIN up to
@@ -294,7 +280,7 @@ namespace WingUtility.Tests
         [Fact]
         public void SettingsRules_UnknownPowerMode_PinAndNameLength()
         {
-            With(new Session("LK-P400"), s =>
+            using (var s = new Session("LK-P400"))
             {
                 lock (s.Printer.Sync) s.Printer.Config[3] = 7;
                 s.Connected();
@@ -311,7 +297,7 @@ namespace WingUtility.Tests
                 App.Ui(() => name.Text = new string('n', 21));
                 Assert.Equal("", App.Ui(() => name.Text));
                 Assert.Contains(Session.Text("DeviceNameLong"), Session.Messages());
-            });
+            }
         }
     }
 }
