@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
@@ -11,16 +13,34 @@ namespace WingUtility.Tests
     internal sealed partial class Session
     {
         /// <summary>
-        /// Connected, and the settings page's 3 s button timer (started by the read at connect)
-        /// stopped: it is not in the page's components, so it would outlive this form and tick
-        /// on the disposed page during a later test's message box.
+        /// After each main form closes, stops its pages' button timers (btnEnableTimer: settings
+        /// 3 s after the read at connect, Wi-Fi 7 s after a write). They are not in the pages'
+        /// components, so they outlive the form and tick on the disposed page, where Mono throws
+        /// out of the UI loop and ends the whole run.
         /// </summary>
-        public static Session Wlan(string model)
+        static Session()
         {
-            var s = new Session(model);
-            s.Connected();
-            App.Ui(() => App.Field<Timer>(s.Get<UserControl_ConfigSettings>("ucConfig"), "btnEnableTimer").Stop());
-            return s;
+            App.Ui(() =>
+            {
+                var watched = new System.Collections.Generic.HashSet<Form>();
+                var scan = new Timer { Interval = 20 };
+                scan.Tick += (o, e) =>
+                {
+                    foreach (Form f in Application.OpenForms)
+                        if (f is QualeRia.WingUtility && watched.Add(f)) f.FormClosed += StopPageTimers;
+                };
+                scan.Start();
+            });
+        }
+
+        static void StopPageTimers(object form, EventArgs e)
+        {
+            foreach (var page in form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
+            {
+                var panel = page.GetValue(form) as UserControl;
+                var timer = panel == null ? null : panel.GetType().GetField("btnEnableTimer", BindingFlags.Instance | BindingFlags.NonPublic);
+                if (timer != null) ((Timer)timer.GetValue(panel)).Stop();
+            }
         }
     }
 
@@ -57,8 +77,9 @@ namespace WingUtility.Tests
         [Fact]
         public void WifiManager_ReadsTheModule_MovonLayout()
         {
-            using (var s = Session.Wlan("LK-P400"))
+            using (var s = new Session("LK-P400"))
             {
+                s.Connected();
                 var page = ReadWlan(s);
                 Assert.True(App.Ui(() => page.Visible));
                 Assert.Equal("PrinterAP", Shown(page, "textBox_SSID"));
@@ -69,7 +90,7 @@ namespace WingUtility.Tests
                 Assert.Equal("6", Shown(page, "comboBox_WlanChannel"));
                 Assert.Equal("9100", Shown(page, "textBox_TcpPort"));
                 Assert.Equal("PRINTER", Shown(page, "textBox_Hostname"));
-                Assert.False(App.Ui(() => s.Printer.Maintenance));
+                lock (s.Printer.Sync) Assert.False(s.Printer.Maintenance);   // left again after the read
                 Assert.Empty(Session.Messages());
             }
         }
@@ -77,8 +98,9 @@ namespace WingUtility.Tests
         [Fact]
         public void WifiManager_ReadsTheModule_IncLayout()
         {
-            using (var s = Session.Wlan("LK-P31"))
+            using (var s = new Session("LK-P31"))
             {
+                s.Connected();
                 var page = ReadWlan(s);
                 Assert.Equal("PrinterAP", Shown(page, "textBox_SSID"));
                 Assert.Equal("192.168.0.100", Shown(page, "ipCtl_IPAddr"));
@@ -93,8 +115,9 @@ namespace WingUtility.Tests
         [Fact]
         public void SetWlanInfo_WritesTheChanges_AndAReadShowsThem()
         {
-            using (var s = Session.Wlan("LK-P400"))
+            using (var s = new Session("LK-P400"))
             {
+                s.Connected();
                 var page = ReadWlan(s);
                 App.Ui(() =>
                 {
@@ -120,6 +143,107 @@ namespace WingUtility.Tests
                 Assert.Equal("10.0.0.5", Shown(page, "ipCtl_IPAddr"));
                 Assert.Equal("JP", Shown(page, "comboBox_CountryCode"));
                 Assert.Equal("14", Shown(page, "comboBox_WlanChannel"));
+            }
+        }
+
+        [Fact]
+        public void BadAddresses_AreRefusedWithTheirMessage_AndNeverSent()
+        {
+            using (var s = new Session("LK-P400"))
+            {
+                s.Connected();
+                var page = ReadWlan(s);
+                App.Ui(() =>
+                {
+                    var ip = App.Field<Control>(page, "ipCtl_IPAddr");
+                    App.Field<Control>(page, "ipCtl_SubnetMask").Text = "255.255.256.0";   // checked as typed
+                    ip.Text = "10.0..5";                                                    // passes as typed,
+                    App.Call(page, "textBox_IPAddr_Leave", ip, EventArgs.Empty);            // refused on leaving
+                });
+                Assert.Equal(new[] { Session.Text("NetworkError"), Session.Text("IPError") }, Session.Messages());
+                Assert.Equal("255.255.255.0", Shown(page, "ipCtl_SubnetMask"));
+                Assert.Equal("192.168.0.100", Shown(page, "ipCtl_IPAddr"));
+
+                App.Ui(() =>
+                {
+                    App.Click(page, "button_SetWlanInfo_Click");
+                    App.Call(page, "tmrHandler", null, EventArgs.Empty);
+                });
+                byte[] block;
+                lock (s.Printer.Sync) block = (byte[])s.Printer.Wlan.Clone();
+                Assert.Equal(new byte[] { 192, 168, 0, 100, 255, 255, 255, 0 }, new ArraySegment<byte>(block, At("wlan_address"), 8));
+            }
+        }
+
+        /// <summary>Waits for the stand-in to act on what the page sent.</summary>
+        static void Until(Session s, Func<bool> done)
+        {
+            for (int i = 0; i < 40 && !done(); i++) System.Threading.Thread.Sleep(50);
+            Assert.True(done(), string.Join(" | ", s.Printer.Log));
+        }
+
+        [Fact]
+        public void FactoryReset_PutsTheModuleBack_AndLeavesMaintenance()
+        {
+            using (var s = new Session("LK-P400"))
+            {
+                s.Connected();
+                var page = ReadWlan(s);
+                lock (s.Printer.Sync) Encoding.ASCII.GetBytes("Office\0\0\0").CopyTo(s.Printer.Wlan, At("wlan_SSID"));
+                App.Ui(() =>
+                {
+                    Assert.True(App.Field<Button>(page, "button_ResetToFactoryDefault").Enabled);
+                    App.Click(page, "button_ResetToFactoryDefault_Click");
+                });
+                Until(s, () => { lock (s.Printer.Sync) return Ascii(s.Printer.Wlan, At("wlan_SSID"), 33) == "PrinterAP" && !s.Printer.Maintenance; });
+            }
+        }
+
+        [Fact]
+        public void Wps_SendsTheRequest()
+        {
+            using (var s = new Session("LK-P400"))
+            {
+                s.Connected();
+                var page = ReadWlan(s);
+                App.Ui(() => App.Click(page, "button_WPS_Click"));
+                Assert.Equal(new[] { Session.Text("WPSTransmit") }, Session.Messages());
+                Until(s, () => { lock (s.Printer.Sync) return s.Printer.WpsRequests == 1; });
+            }
+        }
+
+        [Fact]
+        public void EthernetPage_OpensBeforeAPrinter_AndChecksItsAddresses()
+        {
+            using (var s = new Session("LK-P400"))
+            {
+                var eth = s.Get<UserControl_Ethernet>("ucEthernet");
+                App.Ui(() =>
+                {
+                    App.Click(s.Form, "button_Ethernet_Click");
+                    Assert.True(eth.Visible);
+                    Assert.Equal("9100", App.Field<TextBox>(eth, "textBox_TcpPort").Text);
+
+                    // Each refusal sends the focus back, so the user puts the field right before leaving it.
+                    foreach (var entry in new[] { "ipCtl_IPAddr=10.0.0.300=10.0.0.30", "ipCtl_SubnetMask=255.255..=255.255.0.0", "ipCtl_Gateway==", "ipCtl_DNS=8.8.8.8=8.8.8.8" })
+                    {
+                        var part = entry.Split('=');
+                        var ctl = App.Field<Control>(eth, part[0]);
+                        ctl.Text = part[1];
+                        App.Call(eth, "ipCtl_Address_Leave", ctl, EventArgs.Empty);
+                        ctl.Text = part[2];
+                    }
+                    var port = App.Field<TextBox>(eth, "textBox_TcpPort");
+                    foreach (var value in new[] { "0", "70000", "9101" })
+                    {
+                        port.Text = value;
+                        App.Click(eth, "textBox_TcpPort_Leave");
+                    }
+                    App.Field<CheckBox>(eth, "checkBox_DhcpEnable").Checked = true;
+                    Assert.False(App.Field<Control>(eth, "ipCtl_IPAddr").Enabled);
+                });
+                // Empty gateway and a good DNS or port pass without a word.
+                Assert.Equal(new[] { "IPError", "SubnetmaskError", "TCPPortError", "TCPPortError" }.Select(Session.Text), Session.Messages());
             }
         }
     }
