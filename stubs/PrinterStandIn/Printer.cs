@@ -217,7 +217,7 @@ namespace PrinterStandIn
             w[643] = (byte)'0';                 // iwlan_LPD_enabled
             Put(w, 678, "0062");                // iwlan_wifichannel_5gCompatible, iwlan_band
             w[199] = (byte)'0'; w[200] = (byte)'0';
-            Put(w, 265, "9100");                // iwlan_portNum
+            Put(w, 265, 9100.ToString("X4"));  // iwlan_portNum, hex text as the page writes it
             Put(w, 294, "1.00");                // iwlan_wifi_version
             Put(w, 682, "US");                  // iwlan_countryCode
             w[1023] = 0x03;

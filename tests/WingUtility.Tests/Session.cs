@@ -68,8 +68,9 @@ namespace WingUtility.Tests
         {
             App.Ui(() =>
             {
-                // The settings panel's button timer would fire on a disposed form.
-                App.Field<Timer>(Get<UserControl_ConfigSettings>("ucConfig"), "btnEnableTimer").Stop();
+                // The pages' button timers (settings, Wi-Fi) would fire on the disposed form.
+                foreach (var page in new object[] { Get<UserControl_ConfigSettings>("ucConfig"), Get<UserControl_WlanConfig>("ucWlanConfig") })
+                    App.Field<Timer>(page, "btnEnableTimer").Stop();
                 Form.Close();
                 Form.Dispose();
             });

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
@@ -10,40 +9,6 @@ using Xunit;
 
 namespace WingUtility.Tests
 {
-    internal sealed partial class Session
-    {
-        /// <summary>
-        /// After each main form closes, stops its pages' button timers (btnEnableTimer: settings
-        /// 3 s after the read at connect, Wi-Fi 7 s after a write). They are not in the pages'
-        /// components, so they outlive the form and tick on the disposed page, where Mono throws
-        /// out of the UI loop and ends the whole run.
-        /// </summary>
-        static Session()
-        {
-            App.Ui(() =>
-            {
-                var watched = new System.Collections.Generic.HashSet<Form>();
-                var scan = new Timer { Interval = 20 };
-                scan.Tick += (o, e) =>
-                {
-                    foreach (Form f in Application.OpenForms)
-                        if (f is QualeRia.WingUtility && watched.Add(f)) f.FormClosed += StopPageTimers;
-                };
-                scan.Start();
-            });
-        }
-
-        static void StopPageTimers(object form, EventArgs e)
-        {
-            foreach (var page in form.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
-            {
-                var panel = page.GetValue(form) as UserControl;
-                var timer = panel == null ? null : panel.GetType().GetField("btnEnableTimer", BindingFlags.Instance | BindingFlags.NonPublic);
-                if (timer != null) ((Timer)timer.GetValue(panel)).Stop();
-            }
-        }
-    }
-
     public class WlanTests
     {
         /// <summary>Opens the Wi-Fi page from the main form and reads the module with its Get button.</summary>
