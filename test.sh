@@ -12,7 +12,7 @@ set +e
 xvfb-run -a -s "-screen 0 1280x1024x24" mono "$runner" WingUtility.Tests.dll -noshadow -parallel none | tee "$log"
 rc=${PIPESTATUS[0]}
 set -e
-summary=$(grep -E "Total: [0-9]+" "$log" | tail -n 1)
+summary=$(grep -a -E "Total: [0-9]+" "$log" | tail -n 1)
 total=$(sed -E 's/.*Total: ([0-9]+).*/\1/' <<<"$summary")
 failed=$(sed -E 's/.*Failed: ([0-9]+).*/\1/' <<<"$summary")
 errors=$(sed -E 's/.*Errors: ([0-9]+).*/\1/' <<<"$summary")
