@@ -1,8 +1,6 @@
 using System;
-using System.Threading;
 using System.Windows.Forms;
 
-using QualeRia.Utils;
 
 namespace QualeRia.ucPanel
 {
@@ -110,28 +108,10 @@ namespace QualeRia.ucPanel
             }
         }
 
-        // Returns localized MessageBox in-line.
+        // Returns localized MessageBox in-line, as the settings panel shows it.
         public static DialogResult ShowLocalizedMessage(string msgKey, string titleKey = null, MessageBoxButtons buttons = MessageBoxButtons.OK, MessageBoxIcon icon = MessageBoxIcon.None)
         {
-            string sSelectedLang;
-            if (Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName == "tr")
-            {
-                sSelectedLang = "Languages\\tr.ini";
-            }
-            else
-            {
-                sSelectedLang = "Languages\\default.ini";
-            }
-            ClassINI iniReader = new ClassINI(sSelectedLang);
-
-            string message = iniReader.GetString("Messages", msgKey, msgKey)
-                .Replace("\\r\\n", System.Environment.NewLine)
-                .Replace("\\n", "\n")
-                .Replace("\\t", "\t");
-
-            string title = string.IsNullOrEmpty(titleKey) ? string.Empty : iniReader.GetString("Messages", titleKey, titleKey);
-
-            return MessageBox.Show(message, title, buttons, icon);
+            return UserControl_ConfigSettings.ShowLocalizedMessage(msgKey, titleKey, buttons, icon);
         }
     }
 }
