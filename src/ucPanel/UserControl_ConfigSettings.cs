@@ -174,7 +174,7 @@ namespace QualeRia.ucPanel
         private void tmrHandler(object sender, EventArgs e)
         {
             buttonConnect.Enabled = true;
-            this.ActiveControl = buttonConnect;
+            buttonConnect.Focus();
             btnEnableTimer.Stop();
         }
         public void set_combo_SpeedList()
