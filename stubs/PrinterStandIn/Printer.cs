@@ -493,6 +493,9 @@ namespace PrinterStandIn
                 case 'A':                               // delete file
                     Delete(Encoding.ASCII.GetString(b, d, len - 1));
                     break;
+                case 'B':                               // delete all files
+                    Delete("*.*");
+                    break;
                 default:
                     Note("CIP command '" + (char)b[p + 6] + "' ignored");
                     break;
@@ -710,7 +713,8 @@ namespace PrinterStandIn
             return end + 1 - p;
         }
 
-        /// <summary>Text commands: "! U1 ..." lines and "! CISDF" file download.</summary>
+        /// <summary>Text commands: "! U1 ..." lines, "! UTILITIES" (file content) and "! CISDF"
+        /// file download.</summary>
         int Text(Conn c, int p, int avail)
         {
             byte[] b = c.Buf;
@@ -723,10 +727,13 @@ namespace PrinterStandIn
             while (next < c.Len && next < eol + 2 && (b[next] == '\r' || b[next] == '\n')) next++;
 
             if (line == "! CISDF") return FileDownload(c, p, next);
+            if (line == "! UTILITIES") return TypeCommand(c, p);
             if (!line.StartsWith("! U1 ")) return -1;
             string rest = line.Substring(5);
             if (rest == "DIR" || rest == "getvar \"file.dir\" \"B:\"")
                 Reply(c, ListText("  Directory\r\n", Files.Where(x => x.FontId == 0).Select(x => x.Name), 1024));
+            else if (rest.StartsWith("do \"file.type\" \""))
+                TypeFile(c, rest.Substring(16).Trim('"'));
             else if (rest.StartsWith("DEL "))
                 Delete(rest.Substring(4));
             else if (rest.StartsWith("do \"file.delete\" "))
@@ -740,11 +747,30 @@ namespace PrinterStandIn
             return next - p;
         }
 
-        /// <summary>"! CISDF" CR LF name CR LF size (8 hex) CR LF checksum CR LF data.</summary>
-        int FileDownload(Conn c, int p, int at)
+        /// <summary>CPCL "! UTILITIES" CR LF "TYPE name" CR LF "PRINT" CR LF.</summary>
+        int TypeCommand(Conn c, int p)
         {
             var lines = new string[3];
-            for (int i = 0; i < 3; i++)
+            int at = Lines(c, p, lines);
+            if (at <= 0) return at;
+            if (!lines[1].StartsWith("TYPE ") || lines[2] != "PRINT") return -1;
+            TypeFile(c, lines[1].Substring(5));
+            return at - p;
+        }
+
+        /// <summary>Answers a file's content as it is stored (nothing for a file not stored).</summary>
+        void TypeFile(Conn c, string name)
+        {
+            var f = Files.FirstOrDefault(x => string.Equals(x.Name, name, StringComparison.OrdinalIgnoreCase));
+            if (f != null) Reply(c, f.Data);
+            Note("type file " + name + (f == null ? ": not stored" : ""));
+        }
+
+        /// <summary>Reads lines ending in CR LF from at: the offset after them, 0 when more bytes
+        /// are needed, -1 for a line too long.</summary>
+        int Lines(Conn c, int at, string[] lines)
+        {
+            for (int i = 0; i < lines.Length; i++)
             {
                 int eol = -1;
                 for (int j = at; j + 1 < c.Len && j < at + 64; j++)
@@ -753,6 +779,15 @@ namespace PrinterStandIn
                 lines[i] = Encoding.ASCII.GetString(c.Buf, at, eol - at);
                 at = eol + 2;
             }
+            return at;
+        }
+
+        /// <summary>"! CISDF" CR LF name CR LF size (8 hex) CR LF checksum CR LF data.</summary>
+        int FileDownload(Conn c, int p, int at)
+        {
+            var lines = new string[3];
+            at = Lines(c, at, lines);
+            if (at <= 0) return at;
             int size;
             if (!int.TryParse(lines[1], System.Globalization.NumberStyles.HexNumber, null, out size)) return -1;
             if (c.Len - at < size) return 0;
