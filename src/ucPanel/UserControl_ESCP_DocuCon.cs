@@ -151,7 +151,7 @@ namespace QualeRia.ucPanel
             {
                 // FileCount indexes stEscpImgFileInfo, so this check runs before a new entry is
                 // written. The label and the printer both use 255 as the logo limit.
-                if (EscpIMGFileList.FileCount > 255)    // MAX_ESCP_LOGOFILES
+                if (EscpIMGFileList.FileCount >= 255)    // MAX_ESCP_LOGOFILES
                 {
                     ShowLocalizedMessage("FileCountLimit");
                     return;
