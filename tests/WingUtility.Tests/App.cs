@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -8,7 +9,8 @@ namespace WingUtility.Tests
 {
     /// <summary>
     /// Runs the program's main form on one UI thread for all tests, closes the message boxes it
-    /// shows (keeping their texts in Messages) and reaches its private members by name.
+    /// shows (keeping their texts in Messages), answers its file dialogs and sign-in with the paths
+    /// a test queues, and reaches its private members by name.
     /// </summary>
     internal static partial class App
     {
@@ -94,6 +96,66 @@ namespace WingUtility.Tests
         public static void Click(object target, string handler)
         {
             Call(target, handler, null, EventArgs.Empty);
+        }
+
+        static readonly Queue<string> fileAnswers = new Queue<string>();
+        static System.Windows.Forms.Timer fileAnswerer;
+        static Form fileForm;
+        static int fileTicks;
+        public static readonly List<string> DialogsAnswered = new List<string>();
+        const BindingFlags AnyMember = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+        /// <summary>The next file/folder dialogs get these paths, in order.</summary>
+        public static void AnswerFileDialogs(params string[] paths)
+        {
+            lock (fileAnswers)
+            {
+                fileAnswers.Clear();
+                foreach (string p in paths) fileAnswers.Enqueue(p);
+            }
+            lock (DialogsAnswered) DialogsAnswered.Clear();
+            Ui(() =>
+            {
+                if (fileAnswerer != null) return;
+                fileAnswerer = new System.Windows.Forms.Timer { Interval = 50 };
+                fileAnswerer.Tick += (s, e) => AnswerOpenDialogs();
+                fileAnswerer.Start();
+            });
+        }
+
+        static void AnswerOpenDialogs()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (form.GetType().Name == "Form_login")
+                {
+                    lock (DialogsAnswered) DialogsAnswered.Add("Form_login");
+                    Field<TextBox>(form, "textBox_UserName").Text = "admin";
+                    Field<TextBox>(form, "textBox_Password").Text = "admin";
+                    Field<Button>(form, "button_OK").PerformClick();
+                    continue;
+                }
+                if (form.GetType().Name != "DialogForm" || !form.Visible) continue;
+                // The file dialog makes thumbnails of the folder's pictures on a thread that
+                // Invokes into this one; closing it before they are done deadlocks Mono's dialog.
+                if (form != fileForm) { fileForm = form; fileTicks = 0; }
+                if (++fileTicks < 10) continue;
+                fileForm = null;
+                object dialog = Field(form, "owner");
+                string path;
+                lock (fileAnswers) path = fileAnswers.Count > 0 ? fileAnswers.Dequeue() : null;
+                lock (DialogsAnswered) DialogsAnswered.Add(dialog.GetType().Name);
+                if (path == null) { form.DialogResult = DialogResult.Cancel; continue; }
+                var folder = dialog as FolderBrowserDialog;
+                if (folder != null)
+                {
+                    folder.SelectedPath = path;
+                    form.DialogResult = DialogResult.OK;
+                    continue;
+                }
+                Field<ComboBox>(dialog, "fileNameComboBox").Text = path;
+                typeof(FileDialog).GetMethod("OnClickOpenSaveButton", AnyMember).Invoke(dialog, new object[] { null, EventArgs.Empty });
+            }
         }
     }
 }

@@ -13,56 +13,6 @@ using MainForm = QualeRia.WingUtility;
 namespace WingUtility.Tests
 {
     /// <summary>Answers the file dialogs (Mono's own dialog form) that a handler opens.</summary>
-    internal static partial class App
-    {
-        private static string fileAnswer;
-        private static Timer fileCloser;
-        private static Form fileForm;
-        private static int fileTicks;
-
-        /// <summary>Runs a on the UI thread; each file dialog it opens is accepted with file, once
-        /// the dialog has shown for half a second.</summary>
-        public static void WithFile(string file, Action a)
-        {
-            Ui(() =>
-            {
-                fileAnswer = file;
-                if (fileCloser == null)
-                {
-                    fileCloser = new Timer { Interval = 50 };
-                    fileCloser.Tick += (s, e) => AcceptFileDialog();
-                }
-                // The firmware tests' answerer closes the dialogs it has no path for at once.
-                bool other = fileAnswerer != null && fileAnswerer.Enabled;
-                if (other) fileAnswerer.Stop();
-                fileCloser.Start();
-                try { a(); }
-                finally
-                {
-                    fileCloser.Stop();
-                    if (other) fileAnswerer.Start();
-                }
-            });
-        }
-
-        private static void AcceptFileDialog()
-        {
-            foreach (Form form in new List<Form>(Application.OpenForms.Cast()))
-            {
-                var dialog = form.GetType().Name == "DialogForm" ? Field(form, "owner") as FileDialog : null;
-                if (dialog == null || !form.Visible) continue;
-                // The dialog makes thumbnails of the folder's pictures on a thread that Invokes
-                // into this one; closing it before they are done deadlocks Mono's dialog.
-                if (form != fileForm) { fileForm = form; fileTicks = 0; }
-                if (++fileTicks < 10) continue;
-                fileForm = null;
-                Field<ComboBox>(dialog, "fileNameComboBox").Text = fileAnswer;
-                typeof(FileDialog).GetMethod("OnClickOpenSaveButton", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                    .Invoke(dialog, new object[] { null, EventArgs.Empty });
-            }
-        }
-    }
-
     public class DocumentTests
     {
         private static string Temp(string name)
@@ -101,7 +51,8 @@ namespace WingUtility.Tests
                     App.Field<RichTextBox>(page, "richTextBox_cmdinput").Text = "TEXT\n\nLINE";
                     App.Click(page, "button_TextSend_Click");
                 });
-                App.WithFile(prn, () => App.Click(page, "button_DataCapture_Stop_Click"));
+                App.AnswerFileDialogs(prn);
+                App.Ui(() => App.Click(page, "button_DataCapture_Stop_Click"));
 
                 Assert.Equal("TEXT\r\nLINE\r\n", Printed(s));
                 Assert.Equal("TEXT\r\nLINE\r\n", Encoding.ASCII.GetString(File.ReadAllBytes(prn)));
@@ -143,7 +94,8 @@ namespace WingUtility.Tests
                 App.Ui(() => App.Click(page, "button_DataCapture_Start_Click"));
                 lock (s.Printer.Sync) s.Printer.Captured.SetLength(3145728 + 1);
                 string prn = Temp("toolarge.prn");
-                App.WithFile(prn, () => App.Click(page, "button_DataCapture_Stop_Click"));
+                App.AnswerFileDialogs(prn);
+                App.Ui(() => App.Click(page, "button_DataCapture_Stop_Click"));
 
                 Assert.Contains(Session.Text("DataCaptureStopFail"), Session.Messages());
                 Assert.False(File.Exists(prn));
@@ -164,7 +116,8 @@ namespace WingUtility.Tests
                 Assert.NotNull(App.Ui(() => App.Field<PictureBox>(page, "pictureBox_ReadData").Image));
 
                 string pdf = Temp("report.pdf");
-                App.WithFile(pdf, () => App.Click(page, "button_Save_Click"));
+                App.AnswerFileDialogs(pdf);
+                App.Ui(() => App.Click(page, "button_Save_Click"));
                 Assert.Equal("%PDF", Encoding.ASCII.GetString(File.ReadAllBytes(pdf), 0, 4));
             }
         }
@@ -229,8 +182,10 @@ namespace WingUtility.Tests
             using (var s = EscPosSession())
             {
                 var page = Open<UserControl_ESCP_DocuCon>(s, "buttonDocumentManager_Click", "ucESCPDocuCon");
-                App.WithFile(Bmp("black.bmp", 16, 10, Color.Black), () => App.Click(page, "button_Add_Click"));
-                App.WithFile(Bmp("white.bmp", 20, 10, Color.White), () => App.Click(page, "button_Add_Click"));
+                App.AnswerFileDialogs(Bmp("black.bmp", 16, 10, Color.Black));
+                App.Ui(() => App.Click(page, "button_Add_Click"));
+                App.AnswerFileDialogs(Bmp("white.bmp", 20, 10, Color.White));
+                App.Ui(() => App.Click(page, "button_Add_Click"));
                 Assert.Equal(2, App.Ui(() => App.Field<ListView>(page, "listView_EscpImgFile").Items.Count));
 
                 App.Ui(() => App.Click(page, "button_Download_Click"));
@@ -256,12 +211,14 @@ namespace WingUtility.Tests
             {
                 var page = Open<UserControl_ESCP_DocuCon>(s, "buttonDocumentManager_Click", "ucESCPDocuCon");
                 Func<int> count = () => App.Ui(() => { var l = page.EscpIMGFileList; return l.FileCount; });
-                App.WithFile(Bmp("large.bmp", 300, 300, Color.Black), () => App.Click(page, "button_Add_Click"));   // 270 KB > 256 KB
+                App.AnswerFileDialogs(Bmp("large.bmp", 300, 300, Color.Black));
+                App.Ui(() => App.Click(page, "button_Add_Click"));   // 270 KB > 256 KB
                 Assert.Contains(Session.Text("TotalImageSize"), Session.Messages());
                 Assert.Equal(0, count());
 
                 App.Ui(() => { var l = page.EscpIMGFileList; l.FileCount = 255; page.EscpIMGFileList = l; });   // 255 logos listed
-                App.WithFile(Bmp("small.bmp", 8, 8, Color.Black), () => App.Click(page, "button_Add_Click"));
+                App.AnswerFileDialogs(Bmp("small.bmp", 8, 8, Color.Black));
+                App.Ui(() => App.Click(page, "button_Add_Click"));
                 Assert.Contains(Session.Text("FileCountLimit"), Session.Messages());
                 Assert.Equal(255, count());
             }

@@ -133,63 +133,6 @@ namespace WingUtility.Tests
     /// Answers the file and folder dialogs the program opens (through the dialog's own Open button,
     /// so its checks run) and types into the sign-in stand-in Form_login before pressing OK.
     /// </summary>
-    internal static partial class App
-    {
-        static readonly Queue<string> fileAnswers = new Queue<string>();
-        static Timer fileAnswerer;
-        public static readonly List<string> DialogsAnswered = new List<string>();
-        const BindingFlags AnyMember = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
-
-        /// <summary>The next file/folder dialogs get these paths, in order.</summary>
-        public static void AnswerFileDialogs(params string[] paths)
-        {
-            lock (fileAnswers)
-            {
-                fileAnswers.Clear();
-                foreach (string p in paths) fileAnswers.Enqueue(p);
-            }
-            lock (DialogsAnswered) DialogsAnswered.Clear();
-            Ui(() =>
-            {
-                if (fileAnswerer != null) return;
-                fileAnswerer = new Timer { Interval = 50 };
-                fileAnswerer.Tick += (s, e) => AnswerOpenDialogs();
-                fileAnswerer.Start();
-            });
-        }
-
-        static void AnswerOpenDialogs()
-        {
-            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
-            {
-                if (form.GetType().Name == "Form_login")
-                {
-                    lock (DialogsAnswered) DialogsAnswered.Add("Form_login");
-                    Field<TextBox>(form, "textBox_UserName").Text = "admin";
-                    Field<TextBox>(form, "textBox_Password").Text = "admin";
-                    Field<Button>(form, "button_OK").PerformClick();
-                    continue;
-                }
-                if (form.GetType().Name != "DialogForm") continue;
-                object dialog = Field(form, "owner");
-                string path;
-                lock (fileAnswers) path = fileAnswers.Count > 0 ? fileAnswers.Dequeue() : null;
-                lock (DialogsAnswered) DialogsAnswered.Add(dialog.GetType().Name);
-                if (path == null) { form.DialogResult = DialogResult.Cancel; continue; }
-                var folder = dialog as FolderBrowserDialog;
-                if (folder != null)
-                {
-                    folder.SelectedPath = path;
-                    form.DialogResult = DialogResult.OK;
-                    continue;
-                }
-                Field<ComboBox>(dialog, "fileNameComboBox").Text = path;
-                typeof(FileDialog).GetMethod("OnClickOpenSaveButton", AnyMember).Invoke(dialog, new object[] { null, EventArgs.Empty });
-            }
-        }
-
-    }
-
     /// <summary>Scratch files of the firmware and font tests.</summary>
     internal static class FontFiles
     {
