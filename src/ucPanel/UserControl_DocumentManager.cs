@@ -74,26 +74,11 @@ namespace QualeRia.ucPanel
             }
         }
 
+        // Shown as the Connect panel shows its messages, with the same {0} arguments.
         public static void ShowLocalizedMessage(string msgKey, string titleKey = null,
             MessageBoxButtons buttons = MessageBoxButtons.OK, MessageBoxIcon icon = MessageBoxIcon.None, params object[] args)
         {
-            string lang;
-            if (Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName == "tr")
-                lang = "Languages\\tr.ini";
-            else
-                lang = "Languages\\default.ini";
-
-            ClassINI ini = new ClassINI(lang);
-
-            string msg = ini.GetString("Messages", msgKey, msgKey);
-            if (args?.Length > 0)
-                msg = string.Format(msg, args);
-            msg = msg.Replace("\\r\\n", Environment.NewLine).Replace("\\n", "\n").Replace("\\t", "\t");
-
-            string title = string.IsNullOrEmpty(titleKey) ? string.Empty
-                           : ini.GetString("Messages", titleKey, titleKey);
-
-            MessageBox.Show(msg, title, buttons, icon);
+            UserControl_Connectivity.ShowLocalizedMessage(msgKey, titleKey, buttons, icon, args);
         }
 
         bool IsP400
