@@ -8,8 +8,14 @@
  *   WINGUTILITY_USB_PRINTER=127.0.0.1:9100  the printer is plugged in; unset: no device
  *   WINGUTILITY_USB_PID=a700|a701|a702      its product id (default a701)
  *   WINGUTILITY_USB_NAME=...                its printer name, the child device node (default USB_Printer)
+ * The printer is plugged in while that address accepts a TCP connection: stopping the stand-in
+ * printer pulls the cable, starting it again on the same port plugs it back in.
  * SetupAPI then lists one interface of the bulk class, \\?\usb#vid_0525&pid_<pid>#1#{guid}, and
  * CreateFile on that path (or the path + "\PIPE01") opens a TCP connection to the printer.
+ * RegisterDeviceNotification keeps the window; a watcher checks about once a second and, on each
+ * change, posts WM_DEVICECHANGE (arrival or remove-complete) with a device-interface broadcast.
+ * PostMessage really posts: it sends Mono's post-message ClientMessage to the window over an X
+ * display connection of its own (X errors on it, such as a window already gone, are ignored).
  * Overlapped ReadFile/WriteFile complete at once when they can; a read with no data pending
  * completes in WaitForSingleObject when data comes, or that wait times out.
  * Mono marshals CharSet.Auto strings as UTF-8 on Linux, so CreateFile and the DevicePath of
@@ -26,14 +32,17 @@
 #include <stdlib.h>
 #include <string.h>
 #include <strings.h>
+#include <sys/mman.h>
 #include <sys/socket.h>
 #include <unistd.h>
+#include <X11/Xlib.h>
 
 typedef struct { uint32_t d1; uint16_t d2, d3; uint8_t d4[8]; } GUID;
 typedef struct { uint32_t cbSize; GUID InterfaceClassGuid; uint32_t Flags; uintptr_t Reserved; } SP_DEVICE_INTERFACE_DATA;
 typedef struct { uint32_t cbSize; GUID ClassGuid; uint32_t DevInst; uintptr_t Reserved; } SP_DEVINFO_DATA;
 typedef struct { GUID fmtid; uint32_t pid; } DEVPROPKEY;
 typedef struct { intptr_t Internal, InternalHigh; int32_t OffsetLow, OffsetHigh; intptr_t EventHandle; } OVERLAPPED;
+typedef struct { uint32_t dbcc_size, dbcc_devicetype, dbcc_reserved; GUID dbcc_classguid; uint16_t dbcc_name; } DEV_BROADCAST_DEVICEINTERFACE;
 
 #define ERROR_FILE_NOT_FOUND 2
 #define ERROR_INVALID_HANDLE 6
@@ -49,6 +58,10 @@ typedef struct { intptr_t Internal, InternalHigh; int32_t OffsetLow, OffsetHigh;
 #define WAIT_FAILED 0xFFFFFFFFu
 #define INFINITE 0xFFFFFFFFu
 #define DEVPROP_TYPE_STRING_LIST 0x2012
+#define WM_DEVICECHANGE 0x0219
+#define DBT_DEVICEARRIVAL 0x8000
+#define DBT_DEVICEREMOVECOMPLETE 0x8004
+#define DBT_DEVTYP_DEVICEINTERFACE 5
 
 /* The printer's bulk interface class (GUID_CLASS_I82930_BULK_XP), the USB setup class, and DEVPKEY_Device_Children. */
 static const GUID bulk_class = { 0x28D78FAD, 0x5A12, 0x11D1, { 0xAE, 0x5B, 0x00, 0x00, 0xF8, 0x03, 0xA8, 0xC2 } };
@@ -59,7 +72,8 @@ enum { K_FREE, K_SET, K_FILE, K_EVENT, K_NOTIFY };
 enum { IO_NONE, IO_READ, IO_WRITE, IO_DONE };
 typedef struct {
     int kind;
-    int present; char path[128]; char name[64];     /* K_SET: the snapshot of the device */
+    int present; char path[128]; char name[64];     /* K_SET: the snapshot of the device; K_NOTIFY: */
+    void *hwnd;                                      /*   the state last told to this window */
     int sock, io, ev; uint8_t *buf; uint32_t len;    /* K_FILE: the request in flight, its event */
     uint32_t count, err;                             /*         and the result of the last one */
     int manual, signaled, file;                      /* K_EVENT: the file whose request it signals */
@@ -139,26 +153,128 @@ static int connect_printer(void)
     return s;
 }
 
+/* Set, and the printer answers at that address. */
+static int plugged(char *path, size_t pathlen, char *name, size_t namelen)
+{
+    int s;
+    if (!device(path, pathlen, name, namelen) || (s = connect_printer()) < 0)
+        return 0;
+    close(s);
+    return 1;
+}
+
 /* ---- user32 ---- */
+
+static pthread_mutex_t xlock = PTHREAD_MUTEX_INITIALIZER;
+static Display *dpy;
+static Atom post_atom;
+static int (*next_handler)(Display *, XErrorEvent *);
+static int watching;
+
+static int x_error(Display *d, XErrorEvent *e)
+{
+    return d == dpy ? 0 : next_handler ? next_handler(d, e) : 0;
+}
+
+int PostMessage(void *hWnd, int Msg, int wParam, void *lParam)
+{
+    XEvent ev;
+    int ok;
+    pthread_mutex_lock(&xlock);
+    if (!dpy && (dpy = XOpenDisplay(NULL))) {
+        post_atom = XInternAtom(dpy, "_SWF_PostMessageAtom", False);
+        next_handler = XSetErrorHandler(x_error);
+    }
+    if ((ok = dpy != NULL)) {
+        memset(&ev, 0, sizeof ev);
+        ev.xclient.type = ClientMessage;
+        ev.xclient.window = (Window)(uintptr_t)hWnd;
+        ev.xclient.message_type = post_atom;
+        ev.xclient.format = 32;
+        ev.xclient.data.l[0] = (long)(intptr_t)hWnd;
+        ev.xclient.data.l[1] = Msg;
+        ev.xclient.data.l[2] = wParam;
+        ev.xclient.data.l[3] = (long)(intptr_t)lParam;
+        ok = XSendEvent(dpy, ev.xclient.window, False, NoEventMask, &ev) != 0;
+        XSync(dpy, False);
+    }
+    pthread_mutex_unlock(&xlock);
+    return ok;
+}
+
+/* The X event carries lParam as a signed 32-bit value, so the broadcast lives below 2 GB. */
+static DEV_BROADCAST_DEVICEINTERFACE *broadcast(void)
+{
+    static DEV_BROADCAST_DEVICEINTERFACE *b;
+    for (uintptr_t at = 0x10000000; !b && at < 0x80000000u; at += 0x10000000) {
+        void *m = mmap((void *)at, 4096, PROT_READ | PROT_WRITE, MAP_PRIVATE | MAP_ANONYMOUS, -1, 0);
+        if (m == MAP_FAILED)
+            continue;
+        if ((uintptr_t)m >= 0x80000000u) {
+            munmap(m, 4096);
+            continue;
+        }
+        b = m;
+        b->dbcc_size = sizeof *b;
+        b->dbcc_devicetype = DBT_DEVTYP_DEVICEINTERFACE;
+        b->dbcc_classguid = bulk_class;
+    }
+    return b;
+}
+
+/* Once a second: each registered window whose last state differs gets the notice. Ends when none is left. */
+static void *watch(void *arg)
+{
+    char path[128], name[64];
+    for (;;) {
+        int now, any = 0;
+        sleep(1);
+        now = plugged(path, sizeof path, name, sizeof name);
+        pthread_mutex_lock(&lock);
+        for (int i = 0; i < MAXOBJ; i++)
+            if (objs[i].kind == K_NOTIFY && objs[i].hwnd) {
+                any = 1;
+                if (objs[i].present != now && broadcast()) {
+                    objs[i].present = now;
+                    PostMessage(objs[i].hwnd, WM_DEVICECHANGE, now ? DBT_DEVICEARRIVAL : DBT_DEVICEREMOVECOMPLETE, broadcast());
+                }
+            }
+        if (!any)
+            watching = 0;
+        pthread_mutex_unlock(&lock);
+        if (!any)
+            return NULL;
+    }
+}
 
 void *RegisterDeviceNotification(void *hRecipient, void *NotificationFilter, int Flags)
 {
-    return new_obj(K_NOTIFY);
+    char path[128], name[64];
+    int now = plugged(path, sizeof path, name, sizeof name);
+    void *h = new_obj(K_NOTIFY);
+    obj_t *o = get(h, K_NOTIFY);
+    pthread_t t;
+    if (!o)
+        return NULL;
+    pthread_mutex_lock(&lock);
+    o->present = now;
+    o->hwnd = hRecipient;
+    if (!watching && !pthread_create(&t, NULL, watch, NULL)) {
+        watching = 1;
+        pthread_detach(t);
+    }
+    pthread_mutex_unlock(&lock);
+    return h;
 }
 
 int UnregisterDeviceNotification(void *Handle)
 {
-    obj_t *o = get(Handle, K_NOTIFY);
-    if (!o)
-        return 0;
-    o->kind = K_FREE;
-    return 1;
-}
-
-/* Only reached on WM_DEVICECHANGE, which Mono never sends. */
-int PostMessage(void *hWnd, int Msg, int wParam, void *lParam)
-{
-    return 1;
+    obj_t *o;
+    pthread_mutex_lock(&lock);
+    if ((o = get(Handle, K_NOTIFY)))
+        o->kind = K_FREE;
+    pthread_mutex_unlock(&lock);
+    return o != NULL;
 }
 
 /* ---- setupapi ---- */
@@ -169,7 +285,7 @@ void *SetupDiGetClassDevs(const GUID *ClassGuid, void *Enumerator, void *hwndPar
     obj_t *o = get(h, K_SET);
     if (!o)
         return (void *)(intptr_t)-1;
-    o->present = !memcmp(ClassGuid, &bulk_class, sizeof(GUID)) && device(o->path, sizeof o->path, o->name, sizeof o->name);
+    o->present = !memcmp(ClassGuid, &bulk_class, sizeof(GUID)) && plugged(o->path, sizeof o->path, o->name, sizeof o->name);
     return h;
 }
 

@@ -55,6 +55,13 @@ namespace WingUtility.Tests
             Ui(() => { a(); return 0; });
         }
 
+        /// <summary>Waits up to ms for done, off the UI thread.</summary>
+        public static bool Until(Func<bool> done, int ms = 2000)
+        {
+            for (int i = 0; i < ms / 50 && !done(); i++) Thread.Sleep(50);
+            return done();
+        }
+
         private static void CloseMessageBoxes()
         {
             foreach (Form form in new List<Form>(Application.OpenForms.Cast()))

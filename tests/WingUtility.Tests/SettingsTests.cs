@@ -73,24 +73,25 @@ namespace WingUtility.Tests
         [Fact]
         public void ConnectOverUsb_ThroughTheWin32StandIn_NoDeviceGivesConnectError()
         {
-            using (var s = new Session("LK-P400"))
+            // The setting is cleared only after the form is gone, so its notice watcher tells it nothing.
+            try
             {
-                Environment.SetEnvironmentVariable("WINGUTILITY_USB_PRINTER", null);
-                s.ConnectUsb();
-                Assert.Contains(Session.Text("ConnectError"), Session.Messages());
-                Assert.Equal(0, MainForm.PrtConnectionStatus);
-
-                // Mono's SetEnvironmentVariable sets the process environment, which the stand-in's getenv reads.
-                Environment.SetEnvironmentVariable("WINGUTILITY_USB_PRINTER", "127.0.0.1:" + s.Port);
-                try
+                using (var s = new Session("LK-P400"))
                 {
+                    Environment.SetEnvironmentVariable("WINGUTILITY_USB_PRINTER", null);
+                    s.ConnectUsb();
+                    Assert.Contains(Session.Text("ConnectError"), Session.Messages());
+                    Assert.Equal(0, MainForm.PrtConnectionStatus);
+
+                    // Mono's SetEnvironmentVariable sets the process environment, which the stand-in's getenv reads.
+                    Environment.SetEnvironmentVariable("WINGUTILITY_USB_PRINTER", "127.0.0.1:" + s.Port);
                     s.ConnectUsb();
                     Assert.True(MainForm.PrtConnectionStatus == 1, "not connected: " + string.Join(" | ", Session.Messages()));
                     Assert.Equal("LK-P400", MainForm.prtConfig.strModel);
                     Assert.Equal(0, UserControl_Connectivity.prtConn.ConnectivityMethod);
                 }
-                finally { Environment.SetEnvironmentVariable("WINGUTILITY_USB_PRINTER", null); }
             }
+            finally { Environment.SetEnvironmentVariable("WINGUTILITY_USB_PRINTER", null); }
         }
 
         [Fact]
@@ -228,29 +229,44 @@ namespace WingUtility.Tests
             }
         }
 
+        /// <summary>Stopping the printer pulls the stand-in's USB cable; starting it on the same port plugs it back in.</summary>
         [Fact]
         public void UsbLost_WarningWindowShown_PrinterButtonsDisabled()
         {
-            using (var s = new Session("LK-P400"))
+            Printer again = null;
+            try
             {
-                Environment.SetEnvironmentVariable("WINGUTILITY_USB_PRINTER", "127.0.0.1:" + s.Port);
-                s.ConnectUsb();
-                Environment.SetEnvironmentVariable("WINGUTILITY_USB_PRINTER", null);
-                Assert.Equal(1, MainForm.PrtConnectionStatus);
-
-                var warning = s.Get<Form>("frmWaring");
-                try
+                using (var s = new Session("LK-P400"))
                 {
-                    App.Ui(() => App.Call(s.Form, "WndProc", Message.Create(s.Form.Handle, ClassUSBDeviceChange.CUST_MSG_DEVICECHANGE, IntPtr.Zero, IntPtr.Zero)));
-                    Assert.True(App.Ui(() => warning.Visible));
-                    string lost = new ClassINI("Languages\\default.ini").GetString("FrmWaring", "ConnectionLost", null);
-                    Assert.Equal(lost, Session.Of<Label>(warning, "label_Warning").Text);
-                    Assert.False(App.Ui(() => s.Get<Button>("button_PrinterSettings").Enabled));
-                    Assert.False(App.Ui(() => s.Get<Button>("button_StsRefresh").Enabled));
-                    Assert.True(App.Ui(() => s.Get<Button>("button_FirmwareUpgrader").Enabled));
-                    Assert.Equal(0, MainForm.PrtConnectionStatus);
+                    int port = s.Port;
+                    Environment.SetEnvironmentVariable("WINGUTILITY_USB_PRINTER", "127.0.0.1:" + port);
+                    s.ConnectUsb();
+                    Assert.Equal(1, MainForm.PrtConnectionStatus);
+                    Thread.Sleep(2000);         // the stand-in, checking about once a second, has seen it plugged in
+
+                    var warning = s.Get<Form>("frmWaring");
+                    try
+                    {
+                        s.Printer.Stop();
+                        Assert.True(App.Until(() => App.Ui(() => warning.Visible), 10000), "no Connection lost window");
+                        string lost = new ClassINI("Languages\\default.ini").GetString("FrmWaring", "ConnectionLost", null);
+                        Assert.Equal(lost, Session.Of<Label>(warning, "label_Warning").Text);
+                        Assert.False(App.Ui(() => s.Get<Button>("button_PrinterSettings").Enabled));
+                        Assert.False(App.Ui(() => s.Get<Button>("button_StsRefresh").Enabled));
+                        Assert.True(App.Ui(() => s.Get<Button>("button_FirmwareUpgrader").Enabled));
+                        Assert.Equal(0, MainForm.PrtConnectionStatus);
+
+                        again = new Printer(new PrinterOptions { Port = port, Model = "LK-P400" });
+                        again.Start();
+                        Assert.True(App.Until(() => !App.Ui(() => warning.Visible), 10000), "the window stayed after the printer came back");
+                    }
+                    finally { App.Ui(() => warning.Hide()); }
                 }
-                finally { App.Ui(() => warning.Hide()); }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("WINGUTILITY_USB_PRINTER", null);
+                if (again != null) again.Stop();
             }
         }
 

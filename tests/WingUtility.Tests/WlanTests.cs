@@ -143,8 +143,7 @@ namespace WingUtility.Tests
         /// <summary>Waits for the stand-in to act on what the page sent.</summary>
         static void Until(Session s, Func<bool> done)
         {
-            for (int i = 0; i < 40 && !done(); i++) System.Threading.Thread.Sleep(50);
-            Assert.True(done(), string.Join(" | ", s.Printer.Log));
+            Assert.True(App.Until(done), string.Join(" | ", s.Printer.Log));
         }
 
         [Fact]
