@@ -771,7 +771,7 @@ namespace QualeRia.ucPanel
 
 
         /// <summary>
-        /// PIN Code는 16자까지 가능하며, 숫자나 영문자만 입력
+        /// PIN Code는 10자까지 가능하며, 숫자나 영문자만 입력
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
@@ -781,7 +781,7 @@ namespace QualeRia.ucPanel
 
             if (textBox_PinCode.TextLength > 0)
             {
-                if (textBox_PinCode.TextLength <= 16)
+                if (textBox_PinCode.TextLength <= 10)         // BT_PINCode: 10 characters and CR LF
                 {
                     CheckValue = true;
                 }

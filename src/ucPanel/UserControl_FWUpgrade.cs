@@ -249,11 +249,13 @@ namespace QualeRia.ucPanel
                             label_FWFileName.Text = Path.GetFileName(path);
                             label_FWSize.Visible = false;
                             label5.Visible = false;
+                            button_Download.Enabled = true;
                             return;
                         }
                         else
                         {
                             ShowLocalizedMessage("CheckSDCard");
+                            button_Download.Enabled = false;
                             return;
                         }
                     }
@@ -284,8 +286,7 @@ namespace QualeRia.ucPanel
 				label_FWSize.Text = string.Format("{0} bytes", filesize);
 
 				// A file whose name lacks the model is accepted only through
-				// FWdownload_Check_ExceptionalCondition. Even then, the Download button is not
-				// enabled for it here.
+				// FWdownload_Check_ExceptionalCondition.
 				if (!label_FWFileName.Text.Contains(WingUtility.prtConfig.strModel))
 				{
 					if (!FWdownload_Check_ExceptionalCondition())
@@ -294,8 +295,10 @@ namespace QualeRia.ucPanel
 						label_FilePath.Text = "";
 						label_FWFileName.Text = "";
 						label_FWSize.Text = "";
+						button_Download.Enabled = false;
 						return;
 					}
+					button_Download.Enabled = true;
 				}
 				else
 				{
@@ -309,6 +312,7 @@ namespace QualeRia.ucPanel
 							label_FilePath.Text = "";
 							label_FWFileName.Text = "";
 							label_FWSize.Text = "";
+							button_Download.Enabled = false;
 							return;
 						}
 					}
@@ -384,6 +388,7 @@ namespace QualeRia.ucPanel
 							label_FilePath.Text = "";
 							label_FWFileName.Text = "";
 							label_FWSize.Text = "";
+							button_Download.Enabled = false;
 							return;
 						}
 					}
@@ -1708,7 +1713,7 @@ namespace QualeRia.ucPanel
 					label_Warning.Visible = false;
 					button_FileOpen.Enabled = true;
 					comboBox_FW_DownloadList.Enabled = true; 
-					button_Download.Enabled = true;
+					button_Download.Enabled = false;        // until a file is accepted
 					button_SearchPrinter.Visible = false;
 					label_Model_FW.Visible = true;
 				}

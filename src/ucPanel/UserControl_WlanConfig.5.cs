@@ -180,7 +180,7 @@ public Boolean Wlan_ComposeWlanConfigurationStructure_INC() //For INC
     }
 
     PortNumber = ClassString.ToShort(textBox_TcpPort.Text);
-    strConversion = PortNumber.ToString("X"); //ushort to string hexadecimal
+    strConversion = PortNumber.ToString("X4"); //ushort to string hexadecimal, four digits
     WingUtility.WlanConfig_INC.iwlan_portNum = Encoding.ASCII.GetBytes(strConversion); //string to byte
 
     Array.Clear(WingUtility.WlanConfig_INC.iwlan_BSSID, 0, WingUtility.WlanConfig_INC.iwlan_BSSID.Length);

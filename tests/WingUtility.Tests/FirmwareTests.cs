@@ -36,7 +36,7 @@ namespace WingUtility.Tests
                 App.Ui(() => App.Click(fw, "button_FileOpen_Click"));
                 Assert.Equal("20000 bytes", App.Ui(() => App.Field<Label>(fw, "label_FWSize").Text));
 
-                App.Ui(() => App.Click(fw, "button_Download_Click"));
+                App.Ui(() => App.Field<Button>(fw, "button_Download").PerformClick());   // enabled once the choice is accepted
 
                 FirmwareFrame f;
                 lock (s.Printer.Sync) f = s.Printer.FirmwareFrames.Single();
@@ -64,7 +64,7 @@ namespace WingUtility.Tests
                 App.Ui(() => App.Click(fw, "button_FileOpen_Click"));
                 Assert.Equal("dn_fonts", App.Ui(() => App.Field<Label>(fw, "label_FWFileName").Text));
 
-                App.Ui(() => App.Click(fw, "button_Download_Click"));
+                App.Ui(() => App.Field<Button>(fw, "button_Download").PerformClick());   // enabled once the choice is accepted
 
                 List<StoredFileView> got;
                 lock (s.Printer.Sync) got = s.Printer.FolderFiles.Select(x => new StoredFileView(x.Name, x.Data.Length)).OrderBy(x => x.Name).ToList();
@@ -104,19 +104,25 @@ namespace WingUtility.Tests
             }
         }
 
+        /// <summary>Refused after an accepted file: Download sends neither.</summary>
         [Fact]
         public void FirmwareFileWithoutTheModelInItsName_IsRefused()
         {
             string file = FontFiles.Temp("LK-P300_V3.40.rbn", new byte[100]);
+            string accepted = FontFiles.Temp("LK-P400_V3.41.rbn", new byte[100]);
             using (var s = new Session("LK-P400"))
             {
                 s.Connected();
                 var fw = FirmwarePage(s, 0);
-                App.AnswerFileDialogs(file);
+                App.AnswerFileDialogs(accepted, file);
+                App.Ui(() => App.Click(fw, "button_FileOpen_Click"));
                 App.Ui(() => App.Click(fw, "button_FileOpen_Click"));
 
                 Assert.Contains(Session.Text("FileNotcompatible"), Session.Messages());
                 Assert.Equal("", App.Ui(() => App.Field<Label>(fw, "label_FWFileName").Text));
+
+                App.Ui(() => App.Field<Button>(fw, "button_Download").PerformClick());
+                lock (s.Printer.Sync) Assert.Empty(s.Printer.FirmwareFrames);
             }
         }
 

@@ -292,7 +292,7 @@ namespace WingUtility.Tests
         }
 
         /// <summary>Rules of the settings read and the Bluetooth fields: unknown power mode, PIN up to
-        /// 16 characters, device name up to 20.</summary>
+        /// 10 characters (what BT_PINCode holds before CR LF), device name up to 20.</summary>
         [Fact]
         public void SettingsRules_UnknownPowerMode_PinAndNameLength()
         {
@@ -305,9 +305,9 @@ namespace WingUtility.Tests
                 var c = s.Config;
                 var pin = Session.Of<TextBox>(c, "textBox_PinCode");
                 var name = Session.Of<TextBox>(c, "textBox_DeviceName");
-                App.Ui(() => pin.Text = new string('1', 16));
-                Assert.Equal(16, App.Ui(() => pin.Text.Length));
-                App.Ui(() => pin.Text = new string('1', 17));
+                App.Ui(() => pin.Text = new string('1', 10));
+                Assert.Equal(10, App.Ui(() => pin.Text.Length));
+                App.Ui(() => pin.Text = new string('1', 11));
                 Assert.Equal("", App.Ui(() => pin.Text));
                 Assert.Contains(Session.Text("PinCodeFormat"), Session.Messages());
                 App.Ui(() => name.Text = new string('n', 21));

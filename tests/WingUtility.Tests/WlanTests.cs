@@ -77,10 +77,13 @@ namespace WingUtility.Tests
             }
         }
 
-        [Fact]
-        public void SetWlanInfo_WritesTheChanges_AndAReadShowsThem()
+        /// <summary>MOVON (LK-P400) and INC (LK-P31) layouts; INC keeps the port as four hex digits.</summary>
+        [Theory]
+        [InlineData("LK-P400")]
+        [InlineData("LK-P31")]
+        public void SetWlanInfo_WritesTheChanges_AndAReadShowsThem(string model)
         {
-            using (var s = new Session("LK-P400"))
+            using (var s = new Session(model))
             {
                 s.Connected();
                 var page = ReadWlan(s);
@@ -90,6 +93,7 @@ namespace WingUtility.Tests
                     App.Field<Control>(page, "ipCtl_IPAddr").Text = "10.0.0.5";
                     App.Field<ComboBox>(page, "comboBox_CountryCode").SelectedItem = "JP";
                     App.Field<ComboBox>(page, "comboBox_WlanChannel").SelectedItem = "14";
+                    App.Field<TextBox>(page, "textBox_TcpPort").Text = "515";
                     Assert.True(App.Field<Button>(page, "button_SetWlanInfo").Enabled);
                     App.Click(page, "button_SetWlanInfo_Click");
                     App.Call(page, "tmrHandler", null, EventArgs.Empty);   // the 7 s timer gives Get back
@@ -98,16 +102,22 @@ namespace WingUtility.Tests
 
                 byte[] block;
                 lock (s.Printer.Sync) block = (byte[])s.Printer.Wlan.Clone();
-                Assert.Equal("Office", Ascii(block, At("wlan_SSID"), 33));
-                Assert.Equal(new byte[] { 10, 0, 0, 5 }, new ArraySegment<byte>(block, At("wlan_address"), 4));
-                Assert.Equal((byte)WIFI_IFACE_COUNTRY.WIFI_COUNTRY_CODE_JP, block[At("wlan_countryCode")]);
-                Assert.Equal(14, block[At("wlan_channel")]);
+                if (model == "LK-P400")
+                {
+                    Assert.Equal("Office", Ascii(block, At("wlan_SSID"), 33));
+                    Assert.Equal(new byte[] { 10, 0, 0, 5 }, new ArraySegment<byte>(block, At("wlan_address"), 4));
+                    Assert.Equal((byte)WIFI_IFACE_COUNTRY.WIFI_COUNTRY_CODE_JP, block[At("wlan_countryCode")]);
+                    Assert.Equal(14, block[At("wlan_channel")]);
+                }
+                else
+                    Assert.Equal("0203", Ascii(block, (int)Marshal.OffsetOf(typeof(WlanConfiguration_INC), "iwlan_portNum"), 4));
 
                 ReadWlan(s);
                 Assert.Equal("Office", Shown(page, "textBox_SSID"));
                 Assert.Equal("10.0.0.5", Shown(page, "ipCtl_IPAddr"));
                 Assert.Equal("JP", Shown(page, "comboBox_CountryCode"));
                 Assert.Equal("14", Shown(page, "comboBox_WlanChannel"));
+                Assert.Equal("515", Shown(page, "textBox_TcpPort"));
             }
         }
 
