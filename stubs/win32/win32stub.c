@@ -226,6 +226,7 @@ static DEV_BROADCAST_DEVICEINTERFACE *broadcast(void)
 static void *watch(void *arg)
 {
     char path[128], name[64];
+    DEV_BROADCAST_DEVICEINTERFACE *b = broadcast();
     for (;;) {
         int now, any = 0;
         sleep(1);
@@ -234,9 +235,9 @@ static void *watch(void *arg)
         for (int i = 0; i < MAXOBJ; i++)
             if (objs[i].kind == K_NOTIFY && objs[i].hwnd) {
                 any = 1;
-                if (objs[i].present != now && broadcast()) {
+                if (objs[i].present != now && b) {
                     objs[i].present = now;
-                    PostMessage(objs[i].hwnd, WM_DEVICECHANGE, now ? DBT_DEVICEARRIVAL : DBT_DEVICEREMOVECOMPLETE, broadcast());
+                    PostMessage(objs[i].hwnd, WM_DEVICECHANGE, now ? DBT_DEVICEARRIVAL : DBT_DEVICEREMOVECOMPLETE, b);
                 }
             }
         if (!any)
