@@ -99,11 +99,10 @@ namespace QualeRia.Utils
                 // 마지막 문자가 '\\'이면 Uri로 변환할 경로를 mainDirPath로 설정한다.
                 if (Directory.Exists($"{mainDirPath}{Path.DirectorySeparatorChar}"))
                 {
-                    // With a trailing separator, e.g. "E:\App\", GetDirectoryName gives "E:\App"
-                    // and the separator is put back, giving "E:\App\". The base must end in a
+                    // "E:\App" and "E:\App\" both become "E:\App\". The base must end in a
                     // separator, otherwise MakeRelativeUri works from its parent and "E:\App" with
                     // "E:\App\a.txt" gives "App\a.txt".
-                    mainDirPath = $"{Path.GetDirectoryName(mainDirPath)}{Path.DirectorySeparatorChar}";
+                    mainDirPath = $"{mainDirPath.TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar)}{Path.DirectorySeparatorChar}";
                 }
             }
 
@@ -172,7 +171,7 @@ namespace QualeRia.Utils
                 {
                     // mainDirPath는 디렉토리이고 
                     // mainDirPath의 마지막 문자는 '\\'이다.
-                    mainDirPath = $"{Path.GetDirectoryName(mainDirPath)}{Path.DirectorySeparatorChar}";
+                    mainDirPath = $"{mainDirPath.TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar)}{Path.DirectorySeparatorChar}";
                 }
             }
 
