@@ -278,7 +278,7 @@ namespace QualeRia.Utils
 		{
 			int countDecimal = -1, countPlus = -1, countMinus = -1, countDot = -1;
 			int i = 0, len = st.Length;
-			bool bIsNumeric = false;
+			bool bIsNumeric = bHexa;
 
 			if (len <= 0) return false;
 			// A "0x" prefix or trailing 'h' enables hex digits, but only when bHexa is false and
@@ -312,9 +312,8 @@ namespace QualeRia.Utils
 							// passes and "1e5" fails; i skips the sign.
 							if (++countDecimal == 0)
 							{
-								// A trailing 'e' reads one past the end and throws
-								// IndexOutOfRangeException.
-								if (st[i + 1] != (byte)('-') && st[i + 1] != (byte)('+'))
+								// A trailing 'e' is not numeric.
+								if (i + 1 >= len || (st[i + 1] != (byte)('-') && st[i + 1] != (byte)('+')))
 									return false;
 								i += 2;
 							}
@@ -470,9 +469,8 @@ namespace QualeRia.Utils
 						else
 						{
 							ne++;
-							// An 'e' without a following sign ends parsing, and a trailing 'e'
-							// reads past the end and throws.
-							if (st[i + 1] != '-' && st[i + 1] != '+')
+							// An 'e' without a following sign ends parsing, as does a trailing 'e'.
+							if (i + 1 >= st.Length || (st[i + 1] != '-' && st[i + 1] != '+'))
 							{
 								if (ns >= 0)
 									val = -1 * val;
