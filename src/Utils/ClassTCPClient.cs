@@ -12,6 +12,8 @@ namespace QualeRia.Utils
 	public class ClassTCPClient : System.IDisposable
 	{
 		Socket m_oClientSocket;
+		string m_sConnectedHost;
+		int m_nConnectedPort;
 
 
 		public bool isConnected { get; set; }
@@ -57,8 +59,9 @@ namespace QualeRia.Utils
 		}
 		public bool ConnectToServer(string hostName, int hostPort = 9100)
 		{
-			// Reuses a live connection instead of reconnecting.
-			if (isConnected && m_oClientSocket != null && m_oClientSocket.Connected)
+			// Reuses a live connection to the same host and port instead of reconnecting.
+			if (isConnected && m_oClientSocket != null && m_oClientSocket.Connected
+				&& hostName == m_sConnectedHost && hostPort == m_nConnectedPort)
 				return true;
 
 			try
@@ -85,12 +88,13 @@ namespace QualeRia.Utils
 					Thread.Sleep(500);
 				}
 
-				// Linger with a zero timeout makes Close reset the connection and drop unsent data
-				// instead of waiting for it to drain.
-				m_oClientSocket.LingerState = new LingerOption(true, 0);
+				// Linger disabled lets Close finish gracefully so unsent data drains in the background.
+				m_oClientSocket.LingerState = new LingerOption(false, 0);
 				m_oClientSocket.Connect(new IPEndPoint(ipAddress, hostPort));
 
 				isConnected = true;
+				m_sConnectedHost = hostName;
+				m_nConnectedPort = hostPort;
 			}
 			catch (System.Exception es)
 			{
@@ -104,6 +108,7 @@ namespace QualeRia.Utils
 			// Takes over a socket that is already connected and marks this client connected
 			// without checking it.
 			m_oClientSocket = socket;
+			m_sConnectedHost = null;
 			isConnected = true;
 
 			return isConnected;
@@ -182,8 +187,9 @@ namespace QualeRia.Utils
 			int readcnt = 0;
 			if (isConnected == false)
 				return 0;
-			// Once set here, the 100 ms receive timeout stays on the socket for later Read_Tcp
-			// calls as well.
+			// The 100 ms receive timeout applies only to this call; the previous timeout is
+			// restored afterwards.
+			int nPrevTimeout = m_oClientSocket.ReceiveTimeout;
 			m_oClientSocket.ReceiveTimeout = 100;
 			try
 			{
@@ -192,6 +198,10 @@ namespace QualeRia.Utils
 			catch
 			{
 				return 0;
+			}
+			finally
+			{
+				m_oClientSocket.ReceiveTimeout = nPrevTimeout;
 			}
 			// A zero-byte Receive means the peer closed the connection, so the socket is closed
 			// and marked disconnected.
