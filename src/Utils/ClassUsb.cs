@@ -157,9 +157,9 @@ namespace QualeRia.Utils
             SP_DEVICE_INTERFACE_DETAIL_DATA functionClassDeviceData = default(SP_DEVICE_INTERFACE_DETAIL_DATA);
             SP_DEVINFO_DATA devinfo_data = default(SP_DEVINFO_DATA);
             devinfo_data.cbSize = (uint)Marshal.SizeOf(devinfo_data);
-            // cbSize is the fixed header size that SetupAPI expects, which is 4 plus the size of
-            // one character, and not the size of the whole managed struct.
-            functionClassDeviceData.cbSize = 4 + Marshal.SystemDefaultCharSize;
+            // cbSize is the fixed header size that SetupAPI expects, which is 8 in a 64-bit process
+            // and otherwise 4 plus the size of one character, and not the size of the whole managed struct.
+            functionClassDeviceData.cbSize = IntPtr.Size == 8 ? 8 : 4 + Marshal.SystemDefaultCharSize;
 
             if (!SetupDiGetDeviceInterfaceDetail(
                 HardwareDeviceInfo,
@@ -172,9 +172,9 @@ namespace QualeRia.Utils
                 return INVALID_HANDLE_VALUE;
             }
             int bufferSize = functionClassDeviceData.DevicePath.Length;
-            // The device path is appended to devName rather than assigned, so the name left in
-            // devName carries every path seen while enumerating.
-            devName = devName + functionClassDeviceData.DevicePath;
+            // The device path is assigned to devName, so devName holds the path of the interface
+            // being checked.
+            devName = functionClassDeviceData.DevicePath;
 
             // 获取打印机型号
             PrinterName = GetDeviceProperty(HardwareDeviceInfo, devinfo_data, ref DEVPKEY_Device_Children);
@@ -313,8 +313,7 @@ namespace QualeRia.Utils
 
                 // A zero return from WriteFile with a last error of 0 is counted as a full chunk.
                 // ERROR_IO_PENDING waits up to REQUEST_WAIT_TIME for the transfer, and a timeout
-                // there returns false. Any other error leaves bytesTransferred as the out value
-                // from WriteFile.
+                // there returns false. Any other error closes the event handle and returns false.
                 if (WriteFile(m_hUSB, temp, length, out bytesTransferred, ref n_overlapped) == 0)
                 {
                     lastError = (uint)GetLastError();
@@ -331,6 +330,11 @@ namespace QualeRia.Utils
                             }
 
                             GetOverlappedResult(m_hUSB, ref n_overlapped, out bytesTransferred, false);
+                        }
+                        else
+                        {
+                            CloseHandle(n_overlapped.EventHandle);
+                            return false;
                         }
                     }
                     else
@@ -414,6 +418,11 @@ namespace QualeRia.Utils
 
                             GetOverlappedResult(m_hUSB, ref n_overlapped, out bytesTransferred, false);
                         }
+                        else
+                        {
+                            CloseHandle(n_overlapped.EventHandle);
+                            return false;
+                        }
                     }
                     else
                     {
@@ -484,8 +493,8 @@ namespace QualeRia.Utils
                     temp[i] = packet[bytesWritten + StartPos + i];
                 }
 
-                // In this overload, a failure whose last error is 0 does not set bytesTransferred
-                // to length, unlike the other two write overloads.
+                // In this overload, a failure whose last error is 0 sets bytesTransferred to
+                // length, and any other non-pending error returns false.
                 if (WriteFile(m_hUSB, temp, length, out bytesTransferred, ref n_overlapped) == 0)
                 {
                     lastError = (uint)GetLastError();
@@ -500,6 +509,15 @@ namespace QualeRia.Utils
 
                             GetOverlappedResult(m_hUSB, ref n_overlapped, out bytesTransferred, false);
                         }
+                        else
+                        {
+                            CloseHandle(n_overlapped.EventHandle);
+                            return false;
+                        }
+                    }
+                    else
+                    {
+                        bytesTransferred = length;
                     }
                 }
                 else
@@ -843,7 +861,7 @@ namespace QualeRia.Utils
                     // of the last two bytes received, so a single trailing byte after the end
                     // marker is tolerated; it also stops when cntRead reaches cbufRecvSize,
                     // whichever happens first.
-                    if ((cbufRecv[0] == startch && (cbufRecv[cntRead - 2] == endch || cbufRecv[cntRead - 1] == endch)) || cntRead >= cbufRecvSize)
+                    if ((cbufRecv[0] == startch && ((cntRead >= 2 && cbufRecv[cntRead - 2] == endch) || cbufRecv[cntRead - 1] == endch)) || cntRead >= cbufRecvSize)
                         break;
 
                     bReadFlag = false;
@@ -1034,7 +1052,8 @@ namespace QualeRia.Utils
                     // Same stop rule as the byte-array version, applied to the characters appended
                     // in this call: startch must be the first character and endch one of the last
                     // two, or the requested size must be reached.
-                    if ((cbufRecv[0] == startch && (cbufRecv[(int)cntRead - 2] == endch || cbufRecv[(int)cntRead - 1] == endch)) || cntRead >= cbufRecvSize)
+                    int start = cbufRecv.Length - (int)cntRead;
+                    if ((cntRead > 0 && cbufRecv[start] == startch && ((cntRead >= 2 && cbufRecv[start + (int)cntRead - 2] == endch) || cbufRecv[start + (int)cntRead - 1] == endch)) || cntRead >= cbufRecvSize)
                         break;
 
                     bReadFlag = false;
