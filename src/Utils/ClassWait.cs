@@ -49,6 +49,7 @@ namespace QualeRia.Utils
 		static extern int BlockInput(int fBlockIt);
 
 		long start, stop;
+		bool m_bStopped = false;
 		long frequency = 1;
 		/// <summary>
 		/// Static, so every instance shares the last frequency computed by any constructor.
@@ -85,18 +86,23 @@ namespace QualeRia.Utils
 			}
 		}
 		/// <summary>
-		/// Leaves m_bType false with no Stopwatch created, so timing calls on such an instance
-		/// throw NullReferenceException.
+		/// Uses the performance counter, converting ticks with the given frequency.
 		/// </summary>
 		public ClassWait(long frequency)
 		{
 			this.frequency = frequency;
+			m_bType = true;
+			ufreq = frequency / 1000000.0;
+			mfreq = frequency / 1000.0;
 		}
 
 		public void StartTime()
 		{
 			if (m_bType == true)
+			{
 				QueryPerformanceCounter(out start);
+				m_bStopped = false;
+			}
 			else
 				sw.Restart();
 		}
@@ -104,7 +110,10 @@ namespace QualeRia.Utils
 		public void StopTime()
 		{
 			if (m_bType == true)
+			{
 				QueryPerformanceCounter(out stop);
+				m_bStopped = true;
+			}
 			else
 				sw.Stop();
 		}
@@ -113,7 +122,8 @@ namespace QualeRia.Utils
 		{
 			if (m_bType == true)
 			{
-				QueryPerformanceCounter(out stop);
+				if (!m_bStopped)
+					QueryPerformanceCounter(out stop);
 				return (stop - start) / mfreq;
 			}
 			else
@@ -126,7 +136,8 @@ namespace QualeRia.Utils
 		{
 			if (m_bType == true)
 			{
-				QueryPerformanceCounter(out stop);
+				if (!m_bStopped)
+					QueryPerformanceCounter(out stop);
 				return (stop - start) / ufreq;
 			}
 			else
