@@ -451,6 +451,13 @@ namespace QualeRia.ucPanel
                         }
                     } while (loop_ext++ <= 10);
 
+                    if ((retVal == false) || (uiBufferSize != uiOldBufferSize))
+                    {
+                        ShowLocalizedMessage("ConnectionFail", null, MessageBoxButtons.OK, MessageBoxIcon.None);
+                        ePortClose();
+                        return false;
+                    }
+
                     ByteToStructDevConfig_Legacy(baLegacyDeviceConfig);
                     // The legacy block is copied into both DevConfig and DevExtraConfig so that
                     // the common parsers below can handle it.
@@ -736,10 +743,9 @@ namespace QualeRia.ucPanel
                     this.groupBox23.Enabled = false;
                 }
                 Initialize_ItemChangedFlags();
+                ShowLocalizedMessage("ConfigurationReloaded", null, MessageBoxButtons.OK, MessageBoxIcon.None);
             }
 
-            // Shown whether or not the configuration was read.
-            ShowLocalizedMessage("ConfigurationReloaded", null, MessageBoxButtons.OK, MessageBoxIcon.None);
             eShowWaitCousor(false);
         }
         /// <summary>
