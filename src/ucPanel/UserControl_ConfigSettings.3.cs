@@ -259,14 +259,14 @@ namespace QualeRia.ucPanel
             WingUtility.DevConfig.BT_Discoverable = Convert.ToByte(WingUtility.prtConfig.intBT_Discoverable + 0x30);
             nPos = 0;
             // Name bytes are copied until a NUL or the end of the string, and then CR LF is
-            // appended. The length check only runs after the increment, so the two terminator
-            // bytes need room past the last character.
+            // appended. The length check stops the copy while two bytes remain for the
+            // terminator.
             foreach (char c in WingUtility.prtConfig.strBT_DeviceName)
             {
                 if (c == '\0')
                     break;
                 WingUtility.DevConfig.BT_DevName[nPos++] = Convert.ToByte(c);
-                if (nPos > WingUtility.DevConfig.BT_DevName.Length)
+                if (nPos >= WingUtility.DevConfig.BT_DevName.Length - 2)
                     break;
             }
             WingUtility.DevConfig.BT_DevName[nPos] = 0x0D;
@@ -399,7 +399,7 @@ namespace QualeRia.ucPanel
                 if (c == '\0')
                     break;
                 WingUtility.LegacyDevConfig.BT_DevName[nPos++] = Convert.ToByte(c);
-                if (nPos > WingUtility.LegacyDevConfig.BT_DevName.Length)
+                if (nPos >= WingUtility.LegacyDevConfig.BT_DevName.Length - 2)
                     break;
             }
             WingUtility.LegacyDevConfig.BT_DevName[nPos] = 0x0D;
