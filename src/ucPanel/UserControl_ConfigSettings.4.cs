@@ -564,7 +564,15 @@ namespace QualeRia.ucPanel
             string date = System.DateTime.Now.ToString("yyyyMMdd");
             PrinterConfig tempConfig = new PrinterConfig();
 
-            ApplyWinConfigItemsToConfigStruct(ref tempConfig);
+            try
+            {
+                ApplyWinConfigItemsToConfigStruct(ref tempConfig);
+            }
+            catch (FormatException)
+            {
+                ShowLocalizedMessage("InvalidInput", null, MessageBoxButtons.OK, MessageBoxIcon.None);
+                return;
+            }
 
             // Fill initial directory
             string path = Path.GetFullPath("../../../"); // 상대 경로로 출력 파일 위치 설정
@@ -719,6 +727,7 @@ namespace QualeRia.ucPanel
 
                             fCheckComm = ePortWrite(cmdString);
                         }
+                        ePortClose();
                     }
 
                     if (fCheckComm == false)
