@@ -701,6 +701,9 @@ namespace QualeRia.ucPanel
                     string CMD = "! U1 setvar \"comm.baud\" \"" + strBaudRate + "\"" + "\r\n";
                     tbuffer = System.Text.Encoding.ASCII.GetBytes(CMD);
                     ClassUsb.Write_Usb(tbuffer, (uint)(tbuffer.Length));
+                    CMD = "! U1 setvar \"comm.data_bits\" \"" + strDataBit + "\"" + "\r\n";
+                    tbuffer = System.Text.Encoding.ASCII.GetBytes(CMD);
+                    ClassUsb.Write_Usb(tbuffer, (uint)(tbuffer.Length));
                     CMD = String.Format("! U1 setvar \"comm.parity\" \"{0}\"\r\n", strParity);
                     tbuffer = System.Text.Encoding.ASCII.GetBytes(CMD);
                     ClassUsb.Write_Usb(tbuffer, (uint)(tbuffer.Length));
