@@ -416,11 +416,13 @@ namespace QualeRia.ucPanel
                 try
                 {
                     
-                    FileStream stream = new FileStream(saveFileDialog_datacapture.FileName, FileMode.Create);
-                    // Only the lDataSize bytes actually received are written, not the whole 3 MiB
-                    // buffer.
-                    stream.Write(imageBuffer, 0, lDataSize);
-                    stream.Close();
+                    using (FileStream stream = new FileStream(saveFileDialog_datacapture.FileName, FileMode.Create))
+                    {
+                        // Only the lDataSize bytes actually received are written, not the whole 3 MiB
+                        // buffer.
+                        stream.Write(imageBuffer, 0, lDataSize);
+                        stream.Close();
+                    }
 
                     if (checkBox_openFolder.Checked == true)
                     {
@@ -428,9 +430,9 @@ namespace QualeRia.ucPanel
                         System.Diagnostics.Process.Start("explorer.exe", "\"" + dirPath + "\"");
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-
+                    MessageBox.Show(ex.Message);
                 }
             }
 
@@ -565,8 +567,8 @@ namespace QualeRia.ucPanel
                         data[lTxString.Length + 0] = 0x0D; // CR insert..
                         data[lTxString.Length + 1] = 0x0A; // LF insert..
 
-                        // Convert.ToUInt16 throws if the data is longer than 65535 bytes.
-                        if (ePortWrite_size(data, Convert.ToUInt16(data.Length)) == false)
+                        // The whole array, including the CR LF, is sent.
+                        if (ePortWrite_size(data, Convert.ToUInt32(data.Length)) == false)
                         { //print data
                             ShowLocalizedMessage("DataWriteFiled");
                         }
@@ -608,7 +610,7 @@ namespace QualeRia.ucPanel
                         }
 
                         // Only the lDataSize bytes filled are sent, not the whole array.
-                        if (ePortWrite_size(data, Convert.ToUInt16(lDataSize)) == false)
+                        if (ePortWrite_size(data, Convert.ToUInt32(lDataSize)) == false)
                         { //print data
                             ShowLocalizedMessage("DataWriteFiled");
                         }
