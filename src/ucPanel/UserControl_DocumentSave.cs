@@ -631,7 +631,7 @@ namespace QualeRia.ucPanel
             richTextBox_ReadData.AppendText("\r\nEmulation : " + Emul_result + "");
             // The code page and default font apply only to the ESC/POS emulation, so they are
             // listed only for it.
-            if (Emul_result.Equals("ESC/POS"))
+            if (Emul_result == "ESC/POS")
             {
                 richTextBox_ReadData.AppendText("\r\nESC/POS Code Page : " + EscposCP_result + "");
                 richTextBox_ReadData.AppendText("\r\nESC/POS Default Font : " + EscposDefaultFont_result + "");
