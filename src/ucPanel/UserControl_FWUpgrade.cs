@@ -664,6 +664,8 @@ namespace QualeRia.ucPanel
                         Thread.Sleep(5000);
                         eReleaseUserInterface();
                     }
+                    else
+                        eReleaseUserInterface();
                     return;
                 }
                 else if (WingUtility.prtConfig.strModel.Contains("P201") || WingUtility.prtConfig.strModel.Contains("SL103"))
@@ -1559,11 +1561,12 @@ namespace QualeRia.ucPanel
             baCommand[1] = 0x45;            // LBHDSps recoverymode check command
             baCommand[2] = 0x43;            // LBHDSps recoverymode check command
             ePortWrite(baCommand);          // recoverymode start command 1byte
+            int retry = 0;
             do
             {
                 iReturn = ePortReadNoWait(ref baReply, 0, ref read_return);         // recoverymode check command - noWait 동기화가 아닌 비동기 Thread로 처리해야함
                 Thread.Sleep(100);
-            } while (iReturn != true);
+            } while (iReturn != true && retry++ <= 10);
             
             if (iReturn == false)
             {
