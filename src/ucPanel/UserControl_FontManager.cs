@@ -166,7 +166,7 @@ namespace QualeRia.ucPanel
         {
             int ItemHeight = cBox_FontList.ItemHeight;
             e.DrawBackground();
-            if (cBox_FontList.Items.Count > 0)
+            if (e.Index >= 0 && cBox_FontList.Items.Count > 0)
             {
                 // Each family is drawn in its own face at 12 pt; a new Font per item is not
                 // disposed.
@@ -1680,7 +1680,7 @@ namespace QualeRia.ucPanel
         {
             e.DrawBackground();
             // e.Index can be -1 when the list is empty or nothing is being drawn.
-            if ( cBox_Style.Items.Count > 0 && cBox_Style.Items.Count > 0 )
+            if ( e.Index >= 0 && cBox_Style.Items.Count > 0 )
             {
                 string font_name = cBox_Style.Items[e.Index].ToString();
                 System.Drawing.FontStyle font_style = GetFontStyle(font_name);
@@ -1993,7 +1993,7 @@ namespace QualeRia.ucPanel
             ext = 0;
             foreach (char sChar in findname)
             {
-                TTFcmd[cnt + ext++] = Convert.ToByte(sChar);
+                TTFcmd[cnt + ext++] = sChar <= 0xFF ? (byte)sChar : (byte)'?';
             }
 
             // Name field is 17 bytes from the start of the name.
@@ -2454,9 +2454,9 @@ namespace QualeRia.ucPanel
             }
 
             Cursor.Current = Cursors.WaitCursor;
-            // Files sent are always the dialog's selections, even when the check above used a made
-            // file.
-            foreach (String path in openFileDialog_FontMgr.FileNames)
+            // Files sent are the made file when one was made, otherwise the dialog's selections.
+            string[] sendFiles = FontFile_Origin == 1 ? new string[] { strFilename } : openFileDialog_FontMgr.FileNames;
+            foreach (String path in sendFiles)
             {
                 if ((bool)ePortOpen() == false)
                 {
@@ -2466,7 +2466,7 @@ namespace QualeRia.ucPanel
 
                 SentToPrinter(path);
                 // Between several files, SL103 and P201 poll the printer, others wait 1.5 s.
-                if (openFileDialog_FontMgr.FileNames.Length > 1)
+                if (sendFiles.Length > 1)
                 {
                     if (WingUtility.prtConfig.strModel == "SLK-SL103" || WingUtility.prtConfig.strModel == "LK-P201")
                     {
