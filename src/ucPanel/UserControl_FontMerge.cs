@@ -44,12 +44,13 @@ namespace QualeRia.ucPanel
 
                 try
                 {
-                    // If reading fails, srcFile keeps its previous contents or stays null, while
-                    // the labels already show the new file.
+                    // If reading fails, srcFile is cleared, while the labels already show the
+                    // new file.
                     srcFile = File.ReadAllBytes(openFileDialog1.FileName);
                 }
                 catch (Exception)
                 {
+                    srcFile = null;
                     MessageBox.Show("File Open Faied.");
                 }
 
@@ -70,11 +71,25 @@ namespace QualeRia.ucPanel
         {
             // The size is read from disk again here, while srcFile holds the bytes read at open
             // time. A file changed in between would make these two disagree.
+            if (srcFile == null || !File.Exists(openFileDialog1.FileName))
+            {
+                MessageBox.Show("Open a file first.");
+                return;
+            }
             FileInfo file_info = new FileInfo(openFileDialog1.FileName);
             long srcFileSize = file_info.Length;
-            // Parsing here is not guarded. Text that is not plain hex throws, unlike the TryParse
-            // used while typing.
-            long dstFileSize = int.Parse(TargetFileSize_hex.Text, System.Globalization.NumberStyles.HexNumber);
+            // An optional "0x" prefix is accepted. Text that is not hex is reported and nothing
+            // is generated.
+            string hexText = TargetFileSize_hex.Text.Trim();
+            if (hexText.StartsWith("0x", StringComparison.OrdinalIgnoreCase))
+                hexText = hexText.Substring(2);
+            int parsedSize;
+            if (!int.TryParse(hexText, System.Globalization.NumberStyles.HexNumber, System.Globalization.CultureInfo.InvariantCulture, out parsedSize))
+            {
+                MessageBox.Show("Target file size is not a valid hex number.");
+                return;
+            }
+            long dstFileSize = parsedSize;
 
             // The target must be strictly larger than the source. An equal size is rejected even
             // though no padding would be needed.
@@ -99,7 +114,7 @@ namespace QualeRia.ucPanel
             if (saveFileDialog1.ShowDialog() == DialogResult.OK)
             {
                 FileStream fs = new FileStream(saveFileDialog1.FileName, FileMode.Create);
-                // Convert.ToInt32 holds, because the size came from int.Parse and so cannot exceed
+                // Convert.ToInt32 holds, because the size came from int.TryParse and so cannot exceed
                 // int range.
                 fs.Write(dstFile, 0, System.Convert.ToInt32(dstFileSize));
                 fs.Close();
