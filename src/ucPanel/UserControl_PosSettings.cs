@@ -211,8 +211,8 @@ namespace QualeRia.ucPanel
         private void buttonConnect_Click(object sender, EventArgs e)
         {
             eShowWaitCousor(true);
-            goGetPrinterConfiguration();
-            ShowLocalizedMessage("ConfigurationReloaded");
+            if (goGetPrinterConfiguration())
+                ShowLocalizedMessage("ConfigurationReloaded");
             eShowWaitCousor(false);
         }
 
