@@ -356,6 +356,8 @@ namespace QualeRia.ucPanel
                         }
 
                     }
+                    else
+                        button_GetWlanInfo.Enabled = true;
 
                 }
                 else if (NIC_Vendor == NetworkInterfaceCard_Vendor.NIC_INC)
@@ -525,10 +527,15 @@ namespace QualeRia.ucPanel
             ConvertStringToByteArray(ref strDisplay, ref WingUtility.WlanConfig.wlan_HostName, strDisplay.Length, WingUtility.WlanConfig.wlan_HostName.Length);
 
 
-            // Int32.Parse throws on empty or non-numeric text, and nothing here catches it; the
-            // exception escapes through button_SetWlanInfo_Click after maintenance mode has
-            // started and the port was opened.
-            WingUtility.WlanConfig.wlan_portNum = Int32.Parse(textBox_TcpPort.Text);
+            // Empty or non-numeric text reports a write failure and returns false, so the caller
+            // sends no record and closes the port.
+            int tcpPort;
+            if (!Int32.TryParse(textBox_TcpPort.Text, out tcpPort))
+            {
+                ShowLocalizedMessage("WlanWritfail");
+                return false;
+            }
+            WingUtility.WlanConfig.wlan_portNum = tcpPort;
 
             // LPD takes priority over FTP: when both boxes are checked, wlan_LPD_enabled is 1 and
             // FTP is ignored. The values are 0 for none, 1 for LPD with queue name, and 2 for FTP.
@@ -750,7 +757,7 @@ namespace QualeRia.ucPanel
 
             ConvertStringToByteArray(ref strDisplay, ref WingUtility.WlanConfig.wlan_privateKeyPassword, strDisplay.Length, WingUtility.WlanConfig.wlan_privateKeyPassword.Length);
 
-            // This always returns true; parse errors are reported only through messages.
+            // This returns false only for an invalid TCP port; other parse errors are reported only through messages.
             return bResult;
         }
 
