@@ -74,7 +74,7 @@ public Boolean Wlan_ComposeWlanConfigurationStructure_INC() //For INC
     WingUtility.WlanConfig_INC.iwlan_wep_use_key = Convert.ToByte(comboBox_UsingKeyID.SelectedIndex + 0x31);
 
     // we need to convert ASCII,Hexadecimal string to ASCII.
-    int strLength = 13; // for WEP 
+    int strLength = WingUtility.WlanConfig_INC.iwlan_wep_key_1.Length; // for WEP 
     for (i = 0; i < WingUtility.WlanConfig_INC.iwlan_wep_key_1.Length; i++)
     {
         //Clear all wep keys.
@@ -325,6 +325,10 @@ int j;
 int ChannelType = 0;
 
 j = comboBox_CountryCode.SelectedIndex;
+if (j < 0)
+{
+    return;
+}
 
 if (this.NIC_Vendor == NetworkInterfaceCard_Vendor.NIC_MOVON)
 {
@@ -378,6 +382,10 @@ else if (comboBox_WlanBand.SelectedIndex == 3)
 //Packing Code
 if (this.NIC_Vendor == NetworkInterfaceCard_Vendor.NIC_MOVON)
 {
+if (comboBox_WlanChannel.SelectedIndex < 0)
+{
+    return;
+}
 switch (ChannelType)
 {
     case 0: default: WingUtility.WlanConfig.wlan_channel = Convert.ToByte(Channel_Type_0[comboBox_WlanChannel.SelectedIndex]); break;
@@ -400,7 +408,12 @@ if (this.NIC_Vendor == NetworkInterfaceCard_Vendor.NIC_INC)
 {
     byte[] byte_5G_132 = new byte[3] { 0x30, 0x30, 0x30 }; //{ '0', '0', '0'}
     
-    string str_5G_132 = string.Format("{0:000}", Convert.ToInt16(comboBox_WlanChannel.Text));
+    short channelNum;
+    if (!short.TryParse(comboBox_WlanChannel.Text, out channelNum))
+    {
+        return;
+    }
+    string str_5G_132 = string.Format("{0:000}", channelNum);
 
     byte_5G_132 = Encoding.ASCII.GetBytes(str_5G_132);
 
