@@ -76,6 +76,7 @@ namespace QualeRia.ucPanel
             {
                 ePortClose();
                 ShowLocalizedMessage("WlanSupported", null, MessageBoxButtons.OK, MessageBoxIcon.None);
+                button_GetWlanInfo.Enabled = true;
                 return;
             }
 
@@ -281,8 +282,8 @@ namespace QualeRia.ucPanel
                 {
                     if (WingUtility.WlanConfig_INC.iwlan_SSID[i] == 0x0D && WingUtility.WlanConfig_INC.iwlan_SSID[i + 1] == 0x0A) break;
                 }
-                Buffer.BlockCopy(WingUtility.WlanConfig_INC.iwlan_SSID, 0, WingUtility.WlanConfig.wlan_SSID, 0, i + 1);
                 WingUtility.WlanConfig_INC.iwlan_SSID[i] = 0;
+                Buffer.BlockCopy(WingUtility.WlanConfig_INC.iwlan_SSID, 0, WingUtility.WlanConfig.wlan_SSID, 0, i + 1);
 
                 // Single-character fields are ASCII digits; subtracting 0x30 maps '1' to 1. A
                 // non-digit wraps to an unrelated byte value.
