@@ -56,6 +56,14 @@ namespace WingUtility.Tests
 
                 Assert.Equal("TEXT\r\nLINE\r\n", Printed(s));
                 Assert.Equal("TEXT\r\nLINE\r\n", Encoding.ASCII.GetString(File.ReadAllBytes(prn)));
+
+                string big = new string('A', 70000);   // more than 65535 characters
+                App.Ui(() =>
+                {
+                    App.Field<RichTextBox>(page, "richTextBox_cmdinput").Text = big;
+                    App.Click(page, "button_TextSend_Click");
+                });
+                Assert.True(App.Until(() => Printed(s) == "TEXT\r\nLINE\r\n" + big + "\r\n", 5000));
             }
         }
 

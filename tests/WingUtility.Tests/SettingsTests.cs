@@ -313,6 +313,14 @@ namespace WingUtility.Tests
                 App.Ui(() => name.Text = new string('n', 21));
                 Assert.Equal("", App.Ui(() => name.Text));
                 Assert.Contains(Session.Text("DeviceNameLong"), Session.Messages());
+
+                lock (App.Messages) App.Messages.Clear();
+                App.Ui(() =>
+                {
+                    App.Field<TextBox>(c, "textBox_LeftMargin").Text = "-";   // accepted while typing
+                    App.Click(c, "buttonFileSave_Click");
+                });
+                Assert.Equal(new[] { Session.Text("InvalidInput") }, Session.Messages());
             }
         }
     }

@@ -94,6 +94,7 @@ namespace WingUtility.Tests
                     App.Field<ComboBox>(page, "comboBox_CountryCode").SelectedItem = "JP";
                     App.Field<ComboBox>(page, "comboBox_WlanChannel").SelectedItem = "14";
                     App.Field<TextBox>(page, "textBox_TcpPort").Text = "515";
+                    App.Field<TextBox>(page, "textBox_KeyID_1").Text = "WEPKEY1234567";   // a 13-character WEP key
                     Assert.True(App.Field<Button>(page, "button_SetWlanInfo").Enabled);
                     App.Click(page, "button_SetWlanInfo_Click");
                     App.Call(page, "tmrHandler", null, EventArgs.Empty);   // the 7 s timer gives Get back
@@ -110,7 +111,10 @@ namespace WingUtility.Tests
                     Assert.Equal(14, block[At("wlan_channel")]);
                 }
                 else
+                {
                     Assert.Equal("0203", Ascii(block, (int)Marshal.OffsetOf(typeof(WlanConfiguration_INC), "iwlan_portNum"), 4));
+                    Assert.Equal("WEPKEY1234567\r\n", Ascii(block, (int)Marshal.OffsetOf(typeof(WlanConfiguration_INC), "iwlan_wep_key_1"), 15));
+                }
 
                 ReadWlan(s);
                 Assert.Equal("Office", Shown(page, "textBox_SSID"));
@@ -147,6 +151,16 @@ namespace WingUtility.Tests
                 byte[] block;
                 lock (s.Printer.Sync) block = (byte[])s.Printer.Wlan.Clone();
                 Assert.Equal(new byte[] { 192, 168, 0, 100, 255, 255, 255, 0 }, new ArraySegment<byte>(block, At("wlan_address"), 8));
+
+                lock (App.Messages) App.Messages.Clear();
+                App.Ui(() =>
+                {
+                    App.Field<TextBox>(page, "textBox_TcpPort").Text = "91OO";   // pasted with letters O for zeros
+                    App.Click(page, "button_SetWlanInfo_Click");
+                    Assert.True(App.Field<Button>(page, "button_GetWlanInfo").Enabled);
+                });
+                Assert.Equal(new[] { Session.Text("WlanWritfail") }, Session.Messages());
+                lock (s.Printer.Sync) Assert.Equal(block, s.Printer.Wlan);
             }
         }
 
