@@ -223,7 +223,7 @@ namespace QualeRia.ucPanel
         }
 
         /// <summary>
-        /// A read leaves Set disabled until the user changes something (v1_70.cs Wlan_GetInfo); an
+        /// A read leaves Set disabled until the user changes something (Wlan_GetInfo); an
         /// edit enables it once a block has been read or loaded.
         /// </summary>
         private void Wlan_InputChanged(object sender, EventArgs e)
