@@ -106,7 +106,7 @@ namespace QualeRia
             var ini = new ClassINI(iniPath);
  
             // Starting position; only replaced if the centring below succeeds.
-            var parentLocation = this.PointToScreen(new Point(0, 0));
+            var newLocation = this.PointToScreen(new Point(0, 0));
 
             FormCollection fc = System.Windows.Forms.Application.OpenForms;
             try
@@ -115,15 +115,15 @@ namespace QualeRia
                 // (100,100) the centre is (300,200), so a 416x134 window goes to (92,133).
                 Form f = fc["WingUtility"];
 
-                var myFormLocation = f.PointToScreen(new Point(0, 0));
+                var ownerCentre = f.PointToScreen(new Point(0, 0));
 
-                myFormLocation.X += (f.Width / 2);
-                myFormLocation.Y += (f.Height / 2);
+                ownerCentre.X += (f.Width / 2);
+                ownerCentre.Y += (f.Height / 2);
 
-                parentLocation.X = myFormLocation.X - (this.Width / 2);
-                parentLocation.Y = myFormLocation.Y - (this.Height / 2);
+                newLocation.X = ownerCentre.X - (this.Width / 2);
+                newLocation.Y = ownerCentre.Y - (this.Height / 2);
 
-                this.Location = parentLocation;
+                this.Location = newLocation;
             }
             catch (Exception e)
             {

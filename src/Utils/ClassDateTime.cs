@@ -179,7 +179,7 @@ namespace QualeRia.Utils
         /// </summary>
         static private bool isLunar(DateTime dt)
         {
-            int iyear = 0, imonth = 0, i = 0;
+            int year = 0, month = 0, day = 0;
             DateTime[] dayoff = new DateTime[]{
                                  new DateTime(DateTime.Now.Year - 1 ,12,31),
                                  new DateTime(DateTime.Now.Year,1,1),
@@ -191,10 +191,8 @@ namespace QualeRia.Utils
                 };
             foreach (DateTime Date_holiday in dayoff)
             {
-                // The ref outputs come out in the order year, month, day, so i holds the year,
-                // iyear the month and imonth the day.
-                LunarToSolar(Date_holiday, ref i, ref iyear, ref imonth);
-                if (dt.Year == i && dt.Month == iyear && dt.Day == imonth) return true;
+                LunarToSolar(Date_holiday, ref year, ref month, ref day);
+                if (dt.Year == year && dt.Month == month && dt.Day == day) return true;
             }
             return false;
         }

@@ -438,9 +438,9 @@ namespace QualeRia.Utils
 				if (ne >= 0)
 				{
 					len = st.Length - i;
-					byte[] ttv = new byte[len];
-					Array.Copy(st, i, ttv, 0, len);
-					valex = ttv.GetDouble(ishex);
+					byte[] exponentBytes = new byte[len];
+					Array.Copy(st, i, exponentBytes, 0, len);
+					valex = exponentBytes.GetDouble(ishex);
 					break;
 				}
 				switch (ch)

@@ -20,13 +20,13 @@ namespace QualeRia.ucPanel
         bool CheckSupportedEmulation(Emulation Requestedemulation)
         {
             bool retVal = true;
-            int model = WingUtility.prtConfig.Emul;
+            int currentEmulation = WingUtility.prtConfig.Emul;
             // These four models accept every emulation, so the request is never refused for them.
             if((WingUtility.prtConfig.strModel.Equals("LK-P400")) | (WingUtility.prtConfig.strModel.Equals("LK-P300")) | (WingUtility.prtConfig.strModel.Equals("LK-P201")) | (WingUtility.prtConfig.strModel.Equals("SLK-SL103")))
             {
                     retVal = true;
             }
-            else if (model == Convert.ToInt16(Emulation.ZPL))
+            else if (currentEmulation == Convert.ToInt16(Emulation.ZPL))
             {
                 if (Requestedemulation != Emulation.ZPL)
                 {

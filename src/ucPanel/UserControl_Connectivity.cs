@@ -477,9 +477,9 @@ namespace QualeRia.ucPanel
                 // model label is replaced with a generic text.
                 if ((WingUtility.prtConfig.strVersion.Contains("_")))
                 {
-                    string[] testt = WingUtility.prtConfig.strVersion.Split('_');
-                    if (testt.Length > 1)
-                        if (testt[1] == "GENERIC")
+                    string[] versionTokens = WingUtility.prtConfig.strVersion.Split('_');
+                    if (versionTokens.Length > 1)
+                        if (versionTokens[1] == "GENERIC")
                             UserControl_FWUpgrade.UserControl_FWUpgradeform.label_Model_FW.Text =  "Moblie Printer";
                 }
                 // Only models whose name contains "SL103" get the POS menu. Every other model

@@ -761,10 +761,10 @@ namespace QualeRia.ucPanel
                 Font font = new Font("Arial", 10, FontStyle.Regular);
                 // This renders the text to a bitmap and also writes it as a PNG, which is the file
                 // the PDF export later embeds.
-                Bitmap hello = this.DrawText(text, font, System.Drawing.Color.Black, path + Date + ".png");
+                Bitmap reportImage = this.DrawText(text, font, System.Drawing.Color.Black, path + Date + ".png");
 
                 pictureBox_ReadData.SizeMode = PictureBoxSizeMode.AutoSize;
-                pictureBox_ReadData.Image = (Image)hello;
+                pictureBox_ReadData.Image = (Image)reportImage;
                 pictureBox_ReadData.Refresh();
                 pictureBox_ReadData.Show();
             }
@@ -1118,10 +1118,10 @@ namespace QualeRia.ucPanel
                 // The regular style is implied here, so this render matches the configuration
                 // report's font.
                 Font font = new Font("Arial", 10);
-                Bitmap hello = this.DrawText(text, font, System.Drawing.Color.Black, path + Date + "Life Info.png");
+                Bitmap reportImage = this.DrawText(text, font, System.Drawing.Color.Black, path + Date + "Life Info.png");
 
                 pictureBox_ReadData.SizeMode = PictureBoxSizeMode.AutoSize;
-                pictureBox_ReadData.Image = (Image)hello;
+                pictureBox_ReadData.Image = (Image)reportImage;
                 pictureBox_ReadData.Refresh();
                 pictureBox_ReadData.Show();
             }

@@ -1257,7 +1257,7 @@ namespace QualeRia.ucPanel
 					int iCmdIndex = 0;
 					uint uiLen = 0;
 					byte[] baCommand = new byte[30];
-					int XXXindex = 0;
+					int nameLength = 0;
 					Array.Clear(baCommand, 0, baCommand.Length);
 					eGetCmdString(cipCmd, ref baCommand, ref iCmdIndex, ref uiLen);
 
@@ -1265,18 +1265,18 @@ namespace QualeRia.ucPanel
 					for (int i = 0; i < temp.Length; i++)
 					{
 						char acNo = temp[i];
-                        baCommand[iCmdIndex + XXXindex] = Convert.ToByte(acNo);
-						XXXindex++;
+                        baCommand[iCmdIndex + nameLength] = Convert.ToByte(acNo);
+						nameLength++;
 					}
 
 					// For P400/P300, byte 5 of the command carries the name length plus one. Other
 					// models end the name with CR LF instead.
 					if (WingUtility.prtConfig.strModel == "LK-P400" || WingUtility.prtConfig.strModel == "LK-P300")
-						baCommand[5] = Convert.ToByte(XXXindex + 1);
+						baCommand[5] = Convert.ToByte(nameLength + 1);
 					else
 					{
-						baCommand[iCmdIndex + XXXindex++] = 0x0D;
-						baCommand[iCmdIndex + XXXindex] = 0x0A;
+						baCommand[iCmdIndex + nameLength++] = 0x0D;
+						baCommand[iCmdIndex + nameLength] = 0x0A;
 					}
 					ePortWrite(baCommand);
 					// There is no status reply after a print command, so a fixed pause separates
@@ -1323,7 +1323,7 @@ namespace QualeRia.ucPanel
 					int iCmdIndex = 0;
 					uint uiLen = 0;
 					byte[] baCommand = new byte[30];
-					int XXXindex = 0;
+					int nameLength = 0;
 					Array.Clear(baCommand, 0, baCommand.Length);
 					eGetCmdString(cipCmd, ref baCommand, ref iCmdIndex, ref uiLen);
 
@@ -1332,15 +1332,15 @@ namespace QualeRia.ucPanel
 					for (int i = 0; i < temp.Length; i++)
 					{
 						char acNo = temp[i];
-						baCommand[iCmdIndex + XXXindex] = Convert.ToByte(acNo);
-						XXXindex++;
+						baCommand[iCmdIndex + nameLength] = Convert.ToByte(acNo);
+						nameLength++;
 					}
 					if (WingUtility.prtConfig.strModel == "LK-P400" || WingUtility.prtConfig.strModel == "LK-P300")
-						baCommand[5] = Convert.ToByte(XXXindex + 1);
+						baCommand[5] = Convert.ToByte(nameLength + 1);
 					else
 					{
-						baCommand[iCmdIndex + XXXindex++] = 0x0D;
-						baCommand[iCmdIndex + XXXindex] = 0x0A;
+						baCommand[iCmdIndex + nameLength++] = 0x0D;
+						baCommand[iCmdIndex + nameLength] = 0x0A;
 					}
 					ePortWrite(baCommand);
 					Thread.Sleep(100);

@@ -732,7 +732,7 @@ namespace QualeRia.ucPanel
         private bool Parsing_ZPLFileList(ref byte[] baReply)
         {
             bool bRet = true;
-            int GoGo = 0;
+            int index = 0;
             int num = 0;
             string filename = "";
             byte Ch;
@@ -746,62 +746,62 @@ namespace QualeRia.ucPanel
             // parsing starts from there.
             if (baReply[0] == '{')
             {
-                for (GoGo = 1; ; GoGo++)
+                for (index = 1; ; index++)
                 {
-                    if (GoGo == 1)
+                    if (index == 1)
                     {
-                        if (baReply[GoGo] != ' ')
+                        if (baReply[index] != ' ')
                             bRet = false;
                     }
-                    else if (GoGo == 2)
+                    else if (index == 2)
                     {
-                        if (baReply[GoGo] != 'W')
+                        if (baReply[index] != 'W')
                             bRet = false;
                     }
-                    else if (GoGo == 3)
+                    else if (index == 3)
                     {
-                        if (baReply[GoGo] != ',')
+                        if (baReply[index] != ',')
                             bRet = false;
                     }
-                    else if (GoGo == 4)
+                    else if (index == 4)
                     {
-                        if (baReply[GoGo] != '0')
+                        if (baReply[index] != '0')
                             bRet = false;
                     }
-                    else if (GoGo == 5)
+                    else if (index == 5)
                     {
-                        if (baReply[GoGo] != ',')
+                        if (baReply[index] != ',')
                             bRet = false;
                     }
-                    else if (GoGo == 6)
+                    else if (index == 6)
                     {
-                        if (baReply[GoGo] != 'H')
+                        if (baReply[index] != 'H')
                             bRet = false;
                     }
-                    else if (GoGo == 7)
+                    else if (index == 7)
                     {
-                        if (baReply[GoGo] != ',')
+                        if (baReply[index] != ',')
                             bRet = false;
                     }
-                    else if (GoGo == 8)
+                    else if (index == 8)
                     {
-                        if (baReply[GoGo] != 'Z')
+                        if (baReply[index] != 'Z')
                             bRet = false;
                     }
-                    else if (GoGo == 9)
+                    else if (index == 9)
                     {
-                        if (baReply[GoGo] != ' ')
+                        if (baReply[index] != ' ')
                             bRet = false;
                     }
-                    else if (GoGo == 10)
+                    else if (index == 10)
                     {
-                        if (baReply[GoGo] != '|')
+                        if (baReply[index] != '|')
                             bRet = false;
                     }
-                    else if (GoGo == 11)
+                    else if (index == 11)
                     {
-                        endline = GoGo;
-                        if (baReply[GoGo] != ' ')
+                        endline = index;
+                        if (baReply[index] != ' ')
                             bRet = false;
                         break;
                     }
@@ -819,7 +819,7 @@ namespace QualeRia.ucPanel
 
                     stZPLTTFList.DiskFreeSize = num;
                     num = 0;
-                    GoGo = 0;
+                    index = 0;
 
 
                     // WLAN and serial deliver the whole list in baReply; other connections deliver
@@ -835,15 +835,15 @@ namespace QualeRia.ucPanel
                             {
                                 if (fs == (int)STATUS_Font_ReadFileList.FID)
                                 {
-                                    stZPLTTFList.stFileInfo[GoGo].FontID = num;
+                                    stZPLTTFList.stFileInfo[index].FontID = num;
                                     num = 0;
                                     fs = (int)STATUS_Font_ReadFileList.FNAME;
                                 }
                                 else if (fs == (int)STATUS_Font_ReadFileList.FNAME)
                                 {
                                     buf[buflen] = 0;
-                                    Array.Clear(stZPLTTFList.stFileInfo[GoGo].FileName, 0, stZPLTTFList.stFileInfo[GoGo].FileName.Length);
-                                    Buffer.BlockCopy(buf, 0, stZPLTTFList.stFileInfo[GoGo].FileName, 0, buflen);
+                                    Array.Clear(stZPLTTFList.stFileInfo[index].FileName, 0, stZPLTTFList.stFileInfo[index].FileName.Length);
+                                    Buffer.BlockCopy(buf, 0, stZPLTTFList.stFileInfo[index].FileName, 0, buflen);
 
                                     num = 0;
                                     fs = (int)STATUS_Font_ReadFileList.FSIZE;
@@ -856,9 +856,9 @@ namespace QualeRia.ucPanel
                             }
                             else if (Ch == '|')
                             {
-                                stZPLTTFList.stFileInfo[GoGo].FileSize = num;
+                                stZPLTTFList.stFileInfo[index].FileSize = num;
                                 buflen = 0;
-                                GoGo++;
+                                index++;
                                 num = 0;
                                 fs = (int)STATUS_Font_ReadFileList.FID;
                             }
@@ -923,15 +923,15 @@ namespace QualeRia.ucPanel
                                     {
                                         if (fs == (int)STATUS_Font_ReadFileList.FID)
                                         {
-                                            stZPLTTFList.stFileInfo[GoGo].FontID = num;
+                                            stZPLTTFList.stFileInfo[index].FontID = num;
                                             num = 0;
                                             fs = (int)STATUS_Font_ReadFileList.FNAME;
                                         }
                                         else if (fs == (int)STATUS_Font_ReadFileList.FNAME)
                                         {
                                             buf[buflen] = 0;
-                                            Array.Clear(stZPLTTFList.stFileInfo[GoGo].FileName, 0, stZPLTTFList.stFileInfo[GoGo].FileName.Length);
-                                            Buffer.BlockCopy(buf, 0, stZPLTTFList.stFileInfo[GoGo].FileName, 0, buflen);
+                                            Array.Clear(stZPLTTFList.stFileInfo[index].FileName, 0, stZPLTTFList.stFileInfo[index].FileName.Length);
+                                            Buffer.BlockCopy(buf, 0, stZPLTTFList.stFileInfo[index].FileName, 0, buflen);
 
                                             num = 0;
                                             fs = (int)STATUS_Font_ReadFileList.FSIZE;
@@ -944,10 +944,10 @@ namespace QualeRia.ucPanel
                                     }
                                     else if (Ch == '|')
                                     {
-                                        stZPLTTFList.stFileInfo[GoGo].FileSize = num;
+                                        stZPLTTFList.stFileInfo[index].FileSize = num;
 
                                         buflen = 0;
-                                        GoGo++;
+                                        index++;
                                         num = 0;
                                         break;
                                     }
@@ -998,7 +998,7 @@ namespace QualeRia.ucPanel
                     {
                         // EntryCount is a byte, so more than 255 entries makes Convert.ToByte
                         // throw.
-                        stZPLTTFList.EntryCount = Convert.ToByte(GoGo);
+                        stZPLTTFList.EntryCount = Convert.ToByte(index);
                         ClassForm.Update(List_FontFile, true);
                         for (int i = 0; i < stZPLTTFList.EntryCount; i++)
                         {
@@ -1823,12 +1823,12 @@ namespace QualeRia.ucPanel
             // Style comes from the style text directly, so the underline and strikeout boxes have
             // no effect on the file.
             style = GetFontStyle(cBox_Style.Text);
-            int bProcess = GetResolution();
+            int resolution = GetResolution();
             
             GetRange(ref startcode, ref endcode);
 
             // Output file is written by ARFONT; an empty or null return string means failure.
-            rtnstr = ARFONT.GetBMFString(fontname, savefile, (int)style, fontsize, startcode, endcode, chCharSet, bProcess);
+            rtnstr = ARFONT.GetBMFString(fontname, savefile, (int)style, fontsize, startcode, endcode, chCharSet, resolution);
 
             if ( rtnstr == null || rtnstr.Length == 0 )
             {
@@ -1864,7 +1864,7 @@ namespace QualeRia.ucPanel
             chCharSet = GetCharSet();
             fontsize = GetFontSize();
             style = GetFontStyle(cBox_Style.Text);
-            int bProcess = GetResolution();
+            int resolution = GetResolution();
             GetRange(ref startcode, ref endcode);
 
             int nMultiX = ClassString.ToInt32(textBox_MultiX.Text);
@@ -1907,12 +1907,12 @@ namespace QualeRia.ucPanel
             chCharSet = GetCharSet();
             fontsize = GetFontSize();
             style = GetFontStyle(cBox_Style.Text);
-            int bProcess = GetResolution();
+            int resolution = GetResolution();
 
             GetRange(ref startcode, ref endcode);
             // SBF starts at 33, one past the range start, so the space character is left out.
             startcode = 33;
-            rtnstr = ARFONT.GetSBFString(fontname, savefile, (int)style, fontsize, startcode, endcode, chCharSet, bProcess);
+            rtnstr = ARFONT.GetSBFString(fontname, savefile, (int)style, fontsize, startcode, endcode, chCharSet, resolution);
 
             if ( rtnstr == null || rtnstr.Length == 0 )
             {
@@ -2896,7 +2896,7 @@ namespace QualeRia.ucPanel
         private bool Check_Telrador_Printer()
         {
             bool retVal = false;
-            int numBytesRead = 0;
+            int retryCount = 0;
 
             if ((bool)ePortOpen() == true)
             {
@@ -2932,7 +2932,7 @@ namespace QualeRia.ucPanel
                     if (bRet)
                         break;
 
-                    if (numBytesRead++ > 10)
+                    if (retryCount++ > 10)
                         break;
 
                     Thread.Sleep(100);

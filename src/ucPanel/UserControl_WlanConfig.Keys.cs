@@ -17,32 +17,32 @@ namespace QualeRia.ucPanel
             // Casting to uint makes a SelectedIndex of -1 (nothing selected) a very large value,
             // so an empty or out-of-range selection falls back to the last country entry instead
             // of indexing out of bounds.
-            uint num = (uint)(astCountryCodeAndChannel.Length - 1);
+            uint countryIndex = (uint)(astCountryCodeAndChannel.Length - 1);
             int ChannelType = 0;
             // Only an index within the table replaces the last-entry default set above.
-            if ((uint)this.comboBox_CountryCode.SelectedIndex <= num)
+            if ((uint)this.comboBox_CountryCode.SelectedIndex <= countryIndex)
             {
-                num = (uint)this.comboBox_CountryCode.SelectedIndex;
+                countryIndex = (uint)this.comboBox_CountryCode.SelectedIndex;
             }
             // Band index 0 reads the 2.4 GHz channel type and index 1 reads the 5 GHz type for
             // every vendor.
             if (this.comboBox_WlanBand.SelectedIndex == 0)
             {
-                ChannelType = astCountryCodeAndChannel[(int)num].int2G_MaxChannel;
+                ChannelType = astCountryCodeAndChannel[(int)countryIndex].int2G_MaxChannel;
             }
             else if (this.comboBox_WlanBand.SelectedIndex == 1)
             {
-                ChannelType = astCountryCodeAndChannel[(int)num].int5G_ChannelType;
+                ChannelType = astCountryCodeAndChannel[(int)countryIndex].int5G_ChannelType;
             }
             else if (this.NIC_Vendor == NetworkInterfaceCard_Vendor.NIC_INC)
             {
                 if (this.comboBox_WlanBand.SelectedIndex == 2)
                 {
-                    ChannelType = astCountryCodeAndChannel[(int)num].int2G_MaxChannel;
+                    ChannelType = astCountryCodeAndChannel[(int)countryIndex].int2G_MaxChannel;
                 }
                 else if (this.comboBox_WlanBand.SelectedIndex == 3)
                 {
-                    ChannelType = astCountryCodeAndChannel[(int)num].int5G_ChannelType;
+                    ChannelType = astCountryCodeAndChannel[(int)countryIndex].int5G_ChannelType;
                 }
             }
             // The list is cleared before refilling so that switching country or band never leaves
@@ -428,19 +428,19 @@ namespace QualeRia.ucPanel
                 // The other vendor keeps a single key in wlan_Password. It reads up to 10
                 // characters for WEP64 and up to 26 for WEP128, and puts them only into the active
                 // key's box.
-                int num = 0;
+                int maxKeyChars = 0;
                 if (WingUtility.WlanConfig.wlan_Encryption == Convert.ToInt16(WIFI_IFACE_ENCRYPTION.DC_WIFI_IFACE_ENCR_WEP64))
                 {
-                    num = 10;
+                    maxKeyChars = 10;
                 }
                 else
                 {
-                    num = 26;
+                    maxKeyChars = 26;
                 }
-                for (int i = 0; i < num; i++)
+                for (int i = 0; i < maxKeyChars; i++)
                 {
                     // Reading stops at a 0 byte or at a CR LF pair (13 then 10). The CR check
-                    // reads index i + 1, so wlan_Password must hold at least num + 1 bytes when a
+                    // reads index i + 1, so wlan_Password must hold at least maxKeyChars + 1 bytes when a
                     // 13 falls at the last position.
                     if (WingUtility.WlanConfig.wlan_Password[i] == 0 || (WingUtility.WlanConfig.wlan_Password[i] == 13 && WingUtility.WlanConfig.wlan_Password[i + 1] == 10))
                     {
@@ -549,24 +549,20 @@ namespace QualeRia.ucPanel
         /// </summary>
         public static string ConvertASCIIToHex(string hexString)
         {
-            string str3;
             try
             {
-                string str = "";
-                string str2 = hexString;
-                for (int i = 0; i < str2.Length; i++)
+                string hex = "";
+                for (int i = 0; i < hexString.Length; i++)
                 {
-                    int num2 = Convert.ToInt32(str2[i]);
-                    str = str + $"{num2:X}";
+                    int code = Convert.ToInt32(hexString[i]);
+                    hex = hex + $"{code:X}";
                 }
-                str2 = str;
-                return str2;
+                return hex;
             }
             catch
             {
-                str3 = string.Empty;
+                return string.Empty;
             }
-            return str3;
         }
 
         /// <summary>
