@@ -1532,7 +1532,7 @@ namespace QualeRia
             ChangeSelectedButtonColor(1);
             if (UserControl_Connectivity.fPrinterIdentied)
             {
-                switch ((ProtocolType_MainConfig)(short)ucConfig.PrtConfig_Get_MainProtocolType())
+                switch ((ProtocolType_MainConfig)ucConfig.PrtConfig_Get_MainProtocolType())
                 {
                     case ProtocolType_MainConfig.CIP_Original_Config:
                         // These two models always map to module 3, whatever their interface type.
@@ -2225,7 +2225,7 @@ namespace QualeRia
             do
             {
                 // Example: for 150 bytes the requests are 64, 64 and then 22.
-                if (((int)readLength - nReadCnt) >= max_cbuffer)
+                if ((readLength - nReadCnt) >= max_cbuffer)
                     SingleBlock_Length = (uint)max_cbuffer;
                 else
                     SingleBlock_Length = ((uint)readLength - (uint)nReadCnt);

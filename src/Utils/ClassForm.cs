@@ -17,16 +17,13 @@ namespace QualeRia.Utils
         // */
         public static object LoadProjectResource(string strResName)
         {
-            object objResource = null;
-
             // The executing assembly is the one holding this class. The resource name assumes its
             // root namespace equals its simple name, e.g. "QualeRia.Properties.Resources".
             Assembly assem = Assembly.GetExecutingAssembly();
             ResourceManager rm = new ResourceManager(assem.GetName().Name 
                 + ".Properties.Resources", assem);
             // Returns null for an unknown resource name.
-            objResource = rm.GetObject(strResName);
-            return objResource;
+            return rm.GetObject(strResName);
         }
 
         /***

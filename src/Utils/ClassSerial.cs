@@ -138,7 +138,7 @@ namespace QualeRia.Utils
 		}
 		public void SetBaudRate(int newBaud = 115200)
 		{
-			serialport.BaudRate = (int)newBaud;
+			serialport.BaudRate = newBaud;
 		}
 		public void SetParity(Parity newParity = Parity.None)
 		{
@@ -153,7 +153,7 @@ namespace QualeRia.Utils
 				newByteSize = 5;
 			if (newByteSize > 8)
 				newByteSize = 8;
-			serialport.DataBits = (int)newByteSize;
+			serialport.DataBits = newByteSize;
 		}
 		public void SetStopBits(StopBits newStopBits = StopBits.One)
 		{

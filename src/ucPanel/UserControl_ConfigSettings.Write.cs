@@ -471,7 +471,7 @@ namespace QualeRia.ucPanel
 
                             cmd = CIPCommand.Set_Extra_Configs;
                             eGetCmdString(cmd, ref baDeviceExtraConfig, ref iCmdLength, ref uSecondCmd);
-                            ePortWrite_size(baDeviceExtraConfig, Convert.ToUInt32(uSecondCmd));
+                            ePortWrite_size(baDeviceExtraConfig, uSecondCmd);
 
                             cmd = CIPCommand.Set_Printer_Config;
                             Array.Clear(cmdString, 0, cmdString.Length);    // cmdString 값 초기화 되지 않고 이전에 전송-수신한 값이 그대로 남아 있음
@@ -518,7 +518,7 @@ namespace QualeRia.ucPanel
                             }
                             Array.Clear(cmdString, 0, cmdString.Length);
                             eGetCmdString(cmd, ref cmdString, ref iCmdLength, ref uSecondCmd);
-                            ePortWrite_size(cmdString, Convert.ToUInt32(uSecondCmd));
+                            ePortWrite_size(cmdString, uSecondCmd);
                         }
                         else
                         {

@@ -490,8 +490,7 @@ namespace QualeRia.ucPanel
         {
             // This reads the file last picked in the open dialog, not the path shown in the text
             // boxes.
-            string myText = File.ReadAllText(openFileDialog_Sendfile.FileName);
-            richTextBox_cmdinput.Text = myText;
+            richTextBox_cmdinput.Text = File.ReadAllText(openFileDialog_Sendfile.FileName);
             this.button_TextSend.Enabled = true;
             this.button_SaveAs.Enabled = true;
 

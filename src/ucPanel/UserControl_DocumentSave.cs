@@ -708,22 +708,9 @@ namespace QualeRia.ucPanel
                     // which assumes four-byte addresses.
                     for (int i = 0; i < sArray.Length; i++)
                     {
-                        string aaa1 = sArray[i];
-                        string bbb1 = sArray1[i];
-                        string ccc1 = sArray2[i];
-
-                        int ip_aaa1 = Convert.ToInt32(aaa1, 16);
-                        string ip_aaa2 = ip_aaa1.ToString();
-
-                        int ip_bbb1 = Convert.ToInt32(bbb1, 16);
-                        string ip_bbb2 = ip_bbb1.ToString();
-
-                        int ip_ccc1 = Convert.ToInt32(ccc1, 16);
-                        string ip_ccc2 = ip_ccc1.ToString();
-
-                        IP_result = IP_result + ip_aaa2;
-                        SUBNET_result = SUBNET_result + ip_bbb2;
-                        GATEWAY_result = GATEWAY_result + ip_ccc2;
+                        IP_result = IP_result + Convert.ToInt32(sArray[i], 16);
+                        SUBNET_result = SUBNET_result + Convert.ToInt32(sArray1[i], 16);
+                        GATEWAY_result = GATEWAY_result + Convert.ToInt32(sArray2[i], 16);
 
                         if (i != 3)
                         {
@@ -764,7 +751,7 @@ namespace QualeRia.ucPanel
                 Bitmap reportImage = this.DrawText(text, font, System.Drawing.Color.Black, path + Date + ".png");
 
                 pictureBox_ReadData.SizeMode = PictureBoxSizeMode.AutoSize;
-                pictureBox_ReadData.Image = (Image)reportImage;
+                pictureBox_ReadData.Image = reportImage;
                 pictureBox_ReadData.Refresh();
                 pictureBox_ReadData.Show();
             }
@@ -1121,7 +1108,7 @@ namespace QualeRia.ucPanel
                 Bitmap reportImage = this.DrawText(text, font, System.Drawing.Color.Black, path + Date + "Life Info.png");
 
                 pictureBox_ReadData.SizeMode = PictureBoxSizeMode.AutoSize;
-                pictureBox_ReadData.Image = (Image)reportImage;
+                pictureBox_ReadData.Image = reportImage;
                 pictureBox_ReadData.Refresh();
                 pictureBox_ReadData.Show();
             }

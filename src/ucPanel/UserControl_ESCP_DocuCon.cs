@@ -339,7 +339,6 @@ namespace QualeRia.ucPanel
 
             try
             {
-                byte[] destArray;
                 // A one-bit source is locked as it is (libgdiplus cannot convert to an indexed
                 // format in LockBits).
                 bmp = orgImg.PixelFormat == System.Drawing.Imaging.PixelFormat.Format1bppIndexed ? (Bitmap)orgImg.Clone() : new Bitmap(orgImg);
@@ -387,8 +386,7 @@ namespace QualeRia.ucPanel
                     }
                     scan0 = (IntPtr)((long)scan0 + stride);
                 }
-                destArray = original;
-                return destArray;
+                return original;
             }
             finally
             {
@@ -601,8 +599,7 @@ namespace QualeRia.ucPanel
                      BinaryFormatter binFm = new BinaryFormatter();
                      // The binder limits the types that can be rebuilt from the list file.
                      binFm.Binder = new LogoFileListBinder();
-                     Object obj = binFm.Deserialize(fs);               
-                     escpFileList = (ESCPIMGFileList)obj;
+                     escpFileList = (ESCPIMGFileList)binFm.Deserialize(fs);
 
                      // The display runs before fs.Close. It reads the EscpIMGFileList field, which
                      // is the same variable passed by ref at the only call site.
@@ -650,10 +647,7 @@ namespace QualeRia.ucPanel
 		
 		private void ComposeEscpLogoFileName(ref String path)
          {
-             String FileName = String.Empty;
-             FileName = _strFileName + ".dat";
-
-             path = System.IO.Path.Combine(_path, FileName);
+             path = System.IO.Path.Combine(_path, _strFileName + ".dat");
          }
 
          private void UserControl_ESCP_DocuCon_VisibleChanged(object sender, EventArgs e)

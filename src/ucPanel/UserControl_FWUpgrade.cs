@@ -29,7 +29,7 @@ namespace QualeRia.ucPanel
 		/* ************* delegate function end ************* */
 
 		public static UserControl_FWUpgrade UserControl_FWUpgradeform;
-		public const int FW_SEND_BLOCK_SIZE = (int)(1024 * 8);				// port write block 계산
+		public const int FW_SEND_BLOCK_SIZE = 1024 * 8;				// port write block 계산
         private Byte[] testbuf = new byte[1024 * 1024 * 5];
         private bool SelectedAllFiles = false;
         private System.ComponentModel.IContainer components;
@@ -616,7 +616,7 @@ namespace QualeRia.ucPanel
                         fSize[1] = 0x7d;
                         fSize[2] = temp_cnt[1];
                         fSize[3] = temp_cnt[0];
-                        ePortWrite_size(fSize, (uint)(4));
+                        ePortWrite_size(fSize, 4);
 
                         for (int fCnt = 0; fCnt < myFiles.Length; fCnt++)
                         {
@@ -809,7 +809,7 @@ namespace QualeRia.ucPanel
 						totalTransferedSize += send_cnt;
 						// Progress is integer percent of the whole frame. The bar and label update
 						// only when the value rises, which limits redraws to at most 101.
-						progress = (int)((totalTransferedSize * 100) / send_size);
+						progress = (totalTransferedSize * 100) / send_size;
 
 						if (progress > prev_progress)
 						{
@@ -975,7 +975,7 @@ namespace QualeRia.ucPanel
                     try
                     {
                         Bitmap bmp1 = new Bitmap(openFileDialog_download.FileName);
-                        pictureBox1.Image = (Image)bmp1;
+                        pictureBox1.Image = bmp1;
  
                         textBox_Width.Text = Convert.ToString(bmp1.Width);
                         textBox_Height.Text = Convert.ToString(bmp1.Height);
@@ -1028,7 +1028,7 @@ namespace QualeRia.ucPanel
 			Size sz = new Size(width, height);
             Bitmap bmp2 = new Bitmap(bmp1, sz);
 
-            pictureBox1.Image = (Image)bmp2;
+            pictureBox1.Image = bmp2;
         }
 
         private void button_reLoad_Click(object sender, EventArgs e)
@@ -1036,7 +1036,7 @@ namespace QualeRia.ucPanel
             try
             {
                 Bitmap bmp1 = new Bitmap(openFileDialog_download.FileName);
-                pictureBox1.Image = (Image)bmp1;
+                pictureBox1.Image = bmp1;
 
                 textBox_Width.Text = Convert.ToString(bmp1.Width);
                 textBox_Height.Text = Convert.ToString(bmp1.Height);

@@ -336,8 +336,7 @@ namespace QualeRia.ucPanel
         {
             if (elGetEmuInfo != null)
             {
-                Emulation INFRAME_ACTIVEPRINTER = (Emulation)elGetEmuInfo();
-                switch (INFRAME_ACTIVEPRINTER)
+                switch ((Emulation)elGetEmuInfo())
                 {
                     case Emulation.ESCPOS:
                         button_BMF.Enabled = button_CPF.Enabled = button_SBF.Enabled = button_TTF.Enabled = false;
@@ -908,7 +907,7 @@ namespace QualeRia.ucPanel
                             Array.Clear(baReply, 0, baReply.Length);
 
                             Thread.Sleep(50);
-                            bRet = (bool)ePortRead(ref baReply, 0);
+                            bRet = ePortRead(ref baReply, 0);
 
                             if (bRet)
                             {
@@ -1062,7 +1061,7 @@ namespace QualeRia.ucPanel
                 Thread.Sleep(1);
                 numBytessRead = 0;
 
-                bRet = (bool)ePortReadSafe(ref RcvBuff, CntToRead, ref numBytessRead);
+                bRet = ePortReadSafe(ref RcvBuff, CntToRead, ref numBytessRead);
 
                 if (bRet == true)      //read success
                 {
@@ -1125,13 +1124,13 @@ namespace QualeRia.ucPanel
 
                 Array.Clear(baQuerry, 0, baQuerry.Length);
                 eGetCmdString(cmdID, ref baQuerry, ref querrylen, ref resplen);
-                bRet = (bool)ePortWrite(baQuerry);
+                bRet = ePortWrite(baQuerry);
 
                 if (bRet)
                 {
                     Array.Clear(baReply, 0, baReply.Length);
 
-                    if ((int)UserControl_Connectivity.prtConn.ConnectivityMethod == Convert.ToInt16(prtConnectivity.WLAN))
+                    if (UserControl_Connectivity.prtConn.ConnectivityMethod == Convert.ToInt16(prtConnectivity.WLAN))
                     {
                         byte[] OneBuffBlock = new byte[1024];
                         bool bRead;
@@ -1144,7 +1143,7 @@ namespace QualeRia.ucPanel
                             Array.Clear(OneBuffBlock, 0, OneBuffBlock.Length);
                             Thread.Sleep(100);
 
-                            bRet = (bool)ePortReadSafe(ref OneBuffBlock, 0, ref itemp);
+                            bRet = ePortReadSafe(ref OneBuffBlock, 0, ref itemp);
                             if (bRet == true)
                             {
                                 // The read keeps going while any of the last four bytes of the
@@ -1172,7 +1171,7 @@ namespace QualeRia.ucPanel
                             }
                         } while (bRead == true);
                     }
-                    else if ((int)UserControl_Connectivity.prtConn.ConnectivityMethod == Convert.ToInt16(prtConnectivity.USB))
+                    else if (UserControl_Connectivity.prtConn.ConnectivityMethod == Convert.ToInt16(prtConnectivity.USB))
                     {
                         bRet = ReadFontData_Safe(ref baReply, 0);
                     }
@@ -1208,7 +1207,7 @@ namespace QualeRia.ucPanel
                 cmdID = CIPCommand.Get_ZPL_Storage_Usage;
                 Array.Clear(baQuerry, 0, baQuerry.Length);
                 eGetCmdString(cmdID, ref baQuerry, ref querrylen, ref resplen);
-                bRet = (bool)ePortWrite(baQuerry);
+                bRet = ePortWrite(baQuerry);
 
                 if (bRet) 
                 {
@@ -1221,12 +1220,12 @@ namespace QualeRia.ucPanel
                     {
                         Array.Clear(baReplySPLTTF, 0, baReplySPLTTF.Length);
                         Thread.Sleep(150);
-                        bRet = (bool)ePortRead(ref baReplySPLTTF, 0);
+                        bRet = ePortRead(ref baReplySPLTTF, 0);
 
                         if (bRet && baReplySPLTTF[0] != 0)
                         {
                             bRet = Parsing_StorageInfo(baReplySPLTTF);
-                            if ((bool)bRet)
+                            if (bRet)
                                 break;
                         }
 
@@ -1257,7 +1256,7 @@ namespace QualeRia.ucPanel
                 Array.Clear(baQuerry, 0, baQuerry.Length);
                 Array.Clear(baReply, 0, baReply.Length);
                 eGetCmdString(cmdID, ref baQuerry, ref querrylen, ref resplen);
-                bRet = (bool)ePortWrite(baQuerry);
+                bRet = ePortWrite(baQuerry);
 
                 if (bRet)
                 {
@@ -1268,7 +1267,7 @@ namespace QualeRia.ucPanel
                         bRead = false;
                         Array.Clear(OneBuffBlock, 0, OneBuffBlock.Length);
                         Thread.Sleep(100);
-                        bRet = (bool)ePortRead(ref OneBuffBlock, 0);
+                        bRet = ePortRead(ref OneBuffBlock, 0);
 
                         if (bRet == true)
                         {
@@ -1330,7 +1329,7 @@ namespace QualeRia.ucPanel
             // Short pause between building the command and sending it.
             Thread.Sleep(100);
 
-            bRet = (bool)ePortWrite(baQuerry);
+            bRet = ePortWrite(baQuerry);
             if (!bRet)
             {
                 ShowLocalizedMessage("ConnectError", "DownloadFontError", MessageBoxButtons.OK);
@@ -1348,7 +1347,7 @@ namespace QualeRia.ucPanel
             int i = 0;
             int iCnt = 0;
             Array.Clear(baReply, 0, baReply.Length);
-            if ((int)UserControl_Connectivity.prtConn.ConnectivityMethod == Convert.ToInt16(prtConnectivity.WLAN))
+            if (UserControl_Connectivity.prtConn.ConnectivityMethod == Convert.ToInt16(prtConnectivity.WLAN))
             {
                 byte[] OneBuffBlock = new byte[1024];
                 int totbyte = 0;
@@ -1359,7 +1358,7 @@ namespace QualeRia.ucPanel
                     Array.Clear(OneBuffBlock, 0, OneBuffBlock.Length);
                     Thread.Sleep(100);
 
-                    bRet = (bool)ePortReadSafe(ref OneBuffBlock, 0, ref itemp);
+                    bRet = ePortReadSafe(ref OneBuffBlock, 0, ref itemp);
                     if (bRet == true)
                     {
                         for (i = 1; i < 5; i++)
@@ -1384,14 +1383,14 @@ namespace QualeRia.ucPanel
                     }
                 } while (bEnd == true);
             }
-            else if ((int)UserControl_Connectivity.prtConn.ConnectivityMethod == Convert.ToInt16(prtConnectivity.USB))
+            else if (UserControl_Connectivity.prtConn.ConnectivityMethod == Convert.ToInt16(prtConnectivity.USB))
             {
-                bRet = (bool)ReadFontData_Safe(ref baReply, 0);
+                bRet = ReadFontData_Safe(ref baReply, 0);
             }
 
             if (bRet)
             {
-                bRet = (bool)ClassStringProcess.SearchPattern(baReply, strDirectory);
+                bRet = ClassStringProcess.SearchPattern(baReply, strDirectory);
                 if (bRet)
                 {
                     bRet = Parsing_FileList(ref baReply);
@@ -1411,7 +1410,7 @@ namespace QualeRia.ucPanel
         {
             bool bRet = false;
 
-            bRet = (bool)ePortOpen();
+            bRet = ePortOpen();
             if (bRet)
             {
                 if (m_fontType == FONT_TYPE.FONT_TTF)
@@ -1517,23 +1516,21 @@ namespace QualeRia.ucPanel
         private System.Drawing.FontStyle GetFontStyle( string str )
         {
             System.Drawing.FontStyle style = System.Drawing.FontStyle.Regular;
-            System.Drawing.FontStyle temp = System.Drawing.FontStyle.Regular;
 
             switch ( str )
             {
                 case "Bold":
-                    temp = temp | System.Drawing.FontStyle.Bold;
+                    style = style | System.Drawing.FontStyle.Bold;
                     break;
                 case "Italic":
-                    temp = temp | System.Drawing.FontStyle.Italic;
+                    style = style | System.Drawing.FontStyle.Italic;
                     break;
                 case "Italic Bold":
                 case "Bold Italic":
-                    temp = temp | System.Drawing.FontStyle.Bold;
-                    temp = temp | System.Drawing.FontStyle.Italic;
+                    style = style | System.Drawing.FontStyle.Bold;
+                    style = style | System.Drawing.FontStyle.Italic;
                     break;
             }
-            style = temp;
             return style;
         }
         //-----------------------------------------------------------------------
@@ -2017,7 +2014,7 @@ namespace QualeRia.ucPanel
             // rest of the buffer stays zero.
             strFileStream.Read(TTFcmd, cnt, iLen);
 
-            if ( (bool)ePortOpen())
+            if (ePortOpen())
             {
                 if (!ePortWriteSize(TTFcmd, Convert.ToUInt32(len)))
                 {
@@ -2067,7 +2064,7 @@ namespace QualeRia.ucPanel
                 if (uRemainDataSize > 512)
                     uButchLength = 512;
                 else
-                    uButchLength = (uint)uRemainDataSize;
+                    uButchLength = uRemainDataSize;
 
                 Array.Copy(TTFData, lTotTransLen, TmpTTFData, 0, uButchLength);
                 bRet = ePortWriteSize(TmpTTFData, uButchLength);
@@ -2104,12 +2101,12 @@ namespace QualeRia.ucPanel
         private void button_Select(FONT_TYPE fonttype)
         {
             // Cases 0–3 below match the FONT_TYPE order FNT, CPF, SBF, TTF.
-            switch ((int)fonttype)
+            switch (fonttype)
             {
                 default:
-                case (int) FONT_TYPE.FONT_FNT:
-                case (int) FONT_TYPE.FONT_CPF:
-                case (int) FONT_TYPE.FONT_SBF:
+                case FONT_TYPE.FONT_FNT:
+                case FONT_TYPE.FONT_CPF:
+                case FONT_TYPE.FONT_SBF:
                     this.cBox_Style.Enabled = true;
                     this.cBox_FontSize.Enabled = true;
                     this.cBox_FontList.Enabled = true;
@@ -2132,7 +2129,7 @@ namespace QualeRia.ucPanel
                     this.comboBox_TTF_ID.Visible = false;
 
                     break;
-                case (int) FONT_TYPE.FONT_TTF:
+                case FONT_TYPE.FONT_TTF:
                     this.cBox_Style.Enabled = false;
                     this.cBox_FontSize.Enabled = false;
                     this.cBox_FontList.Enabled = false;
@@ -2197,12 +2194,12 @@ namespace QualeRia.ucPanel
                     break;
             }
 
-            switch ((int)fonttype)
+            switch (fonttype)
             {
                 default:
-                case 0:
-                case 1:
-                case 2:
+                case FONT_TYPE.FONT_FNT:
+                case FONT_TYPE.FONT_CPF:
+                case FONT_TYPE.FONT_SBF:
                     // device font
                     groupBox1.Visible = true;
                     groupBox2_SampleView.Visible = true;
@@ -2214,7 +2211,7 @@ namespace QualeRia.ucPanel
                     cBox_Script.Visible = true;
                     break;
 
-                case 3:
+                case FONT_TYPE.FONT_TTF:
                     // truetype font
                     groupBox1.Visible = false;
                     groupBox2_SampleView.Visible = false;
@@ -2386,8 +2383,7 @@ namespace QualeRia.ucPanel
 
             if (elGetEmuInfo != null)
             {
-                Emulation INFRAME_ACTIVEPRINTER = (Emulation)elGetEmuInfo();
-                switch (INFRAME_ACTIVEPRINTER)
+                switch ((Emulation)elGetEmuInfo())
                 {
                     case Emulation.ESCPOS:
                         ShowLocalizedMessage("SupportFormatCheck", null, MessageBoxButtons.OK);
@@ -2458,7 +2454,7 @@ namespace QualeRia.ucPanel
             string[] sendFiles = FontFile_Origin == 1 ? new string[] { strFilename } : openFileDialog_FontMgr.FileNames;
             foreach (String path in sendFiles)
             {
-                if ((bool)ePortOpen() == false)
+                if (ePortOpen() == false)
                 {
                     ShowLocalizedMessage("ConnectError", null, MessageBoxButtons.OK);
                     return;
@@ -2484,7 +2480,7 @@ namespace QualeRia.ucPanel
             Cursor.Current = Cursors.Default;
 
             // List is refreshed after download except for FNT.
-            if ((int)m_fontType != (int)FONT_TYPE.FONT_FNT)
+            if (m_fontType != FONT_TYPE.FONT_FNT)
             {
                 List_FontFile.Items.Clear();            
                 Display_DownloadedFontfiles();          //Display Print Font
@@ -2555,9 +2551,9 @@ namespace QualeRia.ucPanel
             uint resplen = 0;
             byte[] cmd = new byte[64];
             int len = 0;
-            int fontListOrigin = (int)m_fontType;
+            FONT_TYPE fontListOrigin = m_fontType;
 
-            if ( (bool)ePortOpen() == false )
+            if ( ePortOpen() == false )
             {
                 ShowLocalizedMessage("ConnectError", "DeleteError", MessageBoxButtons.OK);
                 return;
@@ -2566,7 +2562,7 @@ namespace QualeRia.ucPanel
             Array.Clear( cmd, 0, cmd.Length );
             // On these ZPL models the type is set to TTF for the loop so deletion uses the ZPL
             // command with the font ID column; it is restored afterwards.
-            if ( (int)elGetEmuInfo() == (int)Emulation.ZPL )
+            if ( elGetEmuInfo() == (int)Emulation.ZPL )
             {
               if (WingUtility.prtConfig.strModel.Equals("LK-P12") || WingUtility.prtConfig.strModel.Equals("LK-P43") || WingUtility.prtConfig.strModel.Equals("LK-P41") || WingUtility.prtConfig.strModel.Equals("LK-P22") || WingUtility.prtConfig.strModel.Equals("LK-P20") || WingUtility.prtConfig.strModel.Equals("LK-P34") || WingUtility.prtConfig.strModel.Equals("LK-P30"))
               {
@@ -2584,7 +2580,7 @@ namespace QualeRia.ucPanel
                     len = 0;
                     Array.Clear( cmd, 0, cmd.Length );
 
-                    if (m_fontType == FONT_TYPE.FONT_TTF && (int)elGetEmuInfo() == (int)Emulation.ZPL)
+                    if (m_fontType == FONT_TYPE.FONT_TTF && elGetEmuInfo() == (int)Emulation.ZPL)
                     {
                         cmd[0] = (byte)29;
                         cmd[1] = (byte)123;
@@ -2663,7 +2659,7 @@ namespace QualeRia.ucPanel
 
             ePortClose();
 
-            m_fontType = (FONT_TYPE)fontListOrigin;
+            m_fontType = fontListOrigin;
 
             {
                 if (cnt > 0)
@@ -2898,7 +2894,7 @@ namespace QualeRia.ucPanel
             bool retVal = false;
             int retryCount = 0;
 
-            if ((bool)ePortOpen() == true)
+            if (ePortOpen() == true)
             {
 
                 // Random challenge: bytes 3–7 are random, framed by the 1B 5E 3F prefix and a zero
@@ -2916,7 +2912,7 @@ namespace QualeRia.ucPanel
                 _echo[2] = 0x3F;
                 _echo[8] = 0x00;
 
-                bRet = (bool)ePortWrite(_echo);
+                bRet = ePortWrite(_echo);
 
                 if (!bRet)
                 {
@@ -2928,7 +2924,7 @@ namespace QualeRia.ucPanel
                 // Reads the 6-byte reply, up to about 12 tries 100 ms apart.
                 while (true)
                 {
-                    bRet = (bool)ePortRead(ref byteResp, 6);
+                    bRet = ePortRead(ref byteResp, 6);
                     if (bRet)
                         break;
 

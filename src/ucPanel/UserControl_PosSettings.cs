@@ -237,8 +237,6 @@ namespace QualeRia.ucPanel
 
         public bool ParsingPosConfiginfoStruct()
         {
-            bool flag = true;
-
             // Each byte field is widened into the editable config. FillConfigurationWindow uses
             // these values directly as list indexes, so each one must be below its list's item
             // count.
@@ -261,7 +259,7 @@ namespace QualeRia.ucPanel
             WingUtility.posPrtConfig.bCuttingMode = Convert.ToInt16(WingUtility.PosConfig.bCuttingMode);
             WingUtility.posPrtConfig.bTakenDetection = Convert.ToInt16(WingUtility.PosConfig.bTakenDetection);
 
-            return flag;
+            return true;
         }
 
         public void FillConfigurationWindow(PosPrinterConfig posPrtConfig, bool fromPrinter)
@@ -285,9 +283,9 @@ namespace QualeRia.ucPanel
                 // 2-3 line feed, bits 4-5 barcode height. For example, 0x1B (27) gives line space
                 // 3, line feed 2 and barcode height 1. Each field is 0-3, which matches the four
                 // items in each sub-list.
-                comboBox_LineSpace.SelectedIndex = ((int)posPrtConfig.bPrinterPaperReduce) & 0x03;
-                comboBox_LineFeed.SelectedIndex = (((int)posPrtConfig.bPrinterPaperReduce) >> 2) & 0x03;
-                comboBox_BarcodeHeight.SelectedIndex = (((int)posPrtConfig.bPrinterPaperReduce) >> 4) & 0x03;
+                comboBox_LineSpace.SelectedIndex = posPrtConfig.bPrinterPaperReduce & 0x03;
+                comboBox_LineFeed.SelectedIndex = (posPrtConfig.bPrinterPaperReduce >> 2) & 0x03;
+                comboBox_BarcodeHeight.SelectedIndex = (posPrtConfig.bPrinterPaperReduce >> 4) & 0x03;
                 // This is set after the sub-lists because changing it fires
                 // comboBox_PaperReduce_SelectedIndexChanged. Index 1 enables the sub-lists and
                 // keeps the values just unpacked. Any non-zero byte counts as Enable.

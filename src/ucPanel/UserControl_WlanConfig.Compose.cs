@@ -24,7 +24,6 @@ namespace QualeRia.ucPanel
 
 public Boolean Wlan_ComposeWlanConfigurationStructure_INC() //For INC
 {
-    Boolean CheckErrOccurrence = true;
     string    NetworkAddrStr;
     int       i = 0;
     short     PortNumber;
@@ -241,7 +240,7 @@ public Boolean Wlan_ComposeWlanConfigurationStructure_INC() //For INC
 
     WingUtility.WlanConfig_INC.iwlan_end = 0x03;
 
-    return CheckErrOccurrence;
+    return true;
 }
 
 #endregion
@@ -419,7 +418,7 @@ if (this.NIC_Vendor == NetworkInterfaceCard_Vendor.NIC_INC)
 
     for (int i = 0; i < byte_5G_132.Length; i++)
     {
-        WingUtility.WlanConfig_INC.iwlan_wifichannel_5gCompatible[i] = (byte)(byte_5G_132[i]);
+        WingUtility.WlanConfig_INC.iwlan_wifichannel_5gCompatible[i] = byte_5G_132[i];
     }
 }
 }

@@ -505,7 +505,6 @@ namespace QualeRia.ucPanel
                     IsNumber(WingUtility.WlanConfig_INC.iwlan_wifichannel_5gCompatible[1]) &&
                     IsNumber(WingUtility.WlanConfig_INC.iwlan_wifichannel_5gCompatible[2]))
                 {
-                    byte val;
                     byte val1 = 0;
                     byte iVal = 0;
                     for (i = 0; i < 3; i++)
@@ -513,8 +512,7 @@ namespace QualeRia.ucPanel
                         val1 = (byte)(WingUtility.WlanConfig_INC.iwlan_wifichannel_5gCompatible[i] - 0x30);
                         iVal = (byte)((iVal * 10) + val1);
                     }
-                    val = (byte)iVal;
-                    WingUtility.WlanConfig.wlan_channel = val;
+                    WingUtility.WlanConfig.wlan_channel = iVal;
                 }
                 else
                 {

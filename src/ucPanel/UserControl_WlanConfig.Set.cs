@@ -467,8 +467,8 @@ namespace QualeRia.ucPanel
                     new_value = ClassString.ToShort(splitAddr[i]);
                     hexvalue = new_value.ToString("x2");
                     bTmp = System.Text.ASCIIEncoding.ASCII.GetBytes(hexvalue);
-                    DestinationByteArray[iCnt++] = (byte)bTmp[0];
-                    DestinationByteArray[iCnt++] = (byte)bTmp[1];
+                    DestinationByteArray[iCnt++] = bTmp[0];
+                    DestinationByteArray[iCnt++] = bTmp[1];
                 }
             }
             else
