@@ -324,7 +324,7 @@ namespace QualeRia.Utils
                             // A non-zero result means the wait timed out or failed. The method
                             // then returns false straight away, before the remaining bytes are
                             // sent and before the event handle is closed.
-                            if (WaitForSingleObject(n_overlapped.EventHandle, REQUEST_WAIT_TIME) != 0)
+                            if (WaitForSingleObject(n_overlapped.EventHandle, REQUEST_WAIT_TIME) != WAIT_OBJECT_0)
                             {
                                 return false;
                             }
@@ -411,7 +411,7 @@ namespace QualeRia.Utils
                     {
                         if (lastError == ERROR_IO_PENDING)
                         {
-                            if (WaitForSingleObject(n_overlapped.EventHandle, REQUEST_WAIT_TIME) != 0)
+                            if (WaitForSingleObject(n_overlapped.EventHandle, REQUEST_WAIT_TIME) != WAIT_OBJECT_0)
                             {
                                 return false;
                             }
@@ -502,7 +502,7 @@ namespace QualeRia.Utils
                     {
                         if (lastError == ERROR_IO_PENDING)
                         {
-                            if (WaitForSingleObject(n_overlapped.EventHandle, REQUEST_WAIT_TIME) != 0)
+                            if (WaitForSingleObject(n_overlapped.EventHandle, REQUEST_WAIT_TIME) != WAIT_OBJECT_0)
                             {
                                 return false;
                             }

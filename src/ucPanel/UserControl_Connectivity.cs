@@ -123,7 +123,7 @@ namespace QualeRia.ucPanel
                 // The method is forced to USB on every start, even when saved settings exist. That
                 // is why only the USB case of the switch below can run.
                 comboBox_ConnectivityMethod.SelectedIndex = 0;
-                prtConn.ConnectivityMethod = 0;
+                prtConn.ConnectivityMethod = Convert.ToInt16(prtConnectivity.USB);
 
                 switch((prtConnectivity)(prtConn.ConnectivityMethod))
                 {

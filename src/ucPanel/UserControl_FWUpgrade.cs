@@ -561,8 +561,8 @@ namespace QualeRia.ucPanel
 			int totalTransferedSize = 0;
 
 
-			// Freezes the UI with argument 0 so the display can still update during the transfer.
-			eFreezeApp(0); // Display can be updated when the printer firmware is transmitted
+			// Freezes the UI for the firmware download; the display can still update during the transfer.
+			eFreezeApp(Convert.ToInt16(DeviceFreezeReason.FRZ_FW_DOWNLOAD)); // Display can be updated when the printer firmware is transmitted
 
 			// check printer recoverymode
 			if (WingUtility.PrtConnectionStatus == 1)

@@ -661,7 +661,7 @@ namespace QualeRia.ucPanel
              * 3 : DNS
              * ****************
              */
-            if (AddressType == 0)
+            if (AddressType == (int)NETWORK_ADDR_TYPE.NETWORK_IP)
             {
                 
                 this.ipCtl_IPAddr.Text = String.Format("{0}.{1}.{2}.{3}",
@@ -670,7 +670,7 @@ namespace QualeRia.ucPanel
                             WingUtility.WlanConfig.wlan_address[2],
                             WingUtility.WlanConfig.wlan_address[3]);                
             }
-            else if (AddressType == 1)
+            else if (AddressType == (int)NETWORK_ADDR_TYPE.NETWORK_SUBNET)
             {
                 this.ipCtl_SubnetMask.Text = String.Format("{0}.{1}.{2}.{3}",
                             WingUtility.WlanConfig.wlan_subnetmask[0],
@@ -678,7 +678,7 @@ namespace QualeRia.ucPanel
                             WingUtility.WlanConfig.wlan_subnetmask[2],
                             WingUtility.WlanConfig.wlan_subnetmask[3]);               
             }
-            else if (AddressType == 2)
+            else if (AddressType == (int)NETWORK_ADDR_TYPE.NETWORK_GATEWAY)
             {
                 this.ipCtl_Gateway.Text = String.Format("{0}.{1}.{2}.{3}",
                             WingUtility.WlanConfig.wlan_gateway[0],
@@ -686,7 +686,7 @@ namespace QualeRia.ucPanel
                             WingUtility.WlanConfig.wlan_gateway[2],
                             WingUtility.WlanConfig.wlan_gateway[3]);               
             }
-            else if (AddressType == 3)
+            else if (AddressType == (int)NETWORK_ADDR_TYPE.NETWORK_DNS)
             {
                 this.ipCtl_DNS.Text = String.Format("{0}.{1}.{2}.{3}",
                             WingUtility.WlanConfig.wlan_DNSAddr[0],
@@ -710,7 +710,7 @@ namespace QualeRia.ucPanel
             if (!Check_NetworkAddressRule(this.ipCtl_IPAddr.Text))
             {
                 ShowLocalizedMessage("NetworkError");
-                this.Display_NetworkAddress(0);
+                this.Display_NetworkAddress((int)NETWORK_ADDR_TYPE.NETWORK_IP);
             }
  
         }
@@ -719,7 +719,7 @@ namespace QualeRia.ucPanel
             if (!Check_NetworkAddressRule(this.ipCtl_SubnetMask.Text))
             {
                 ShowLocalizedMessage("NetworkError");
-                this.Display_NetworkAddress(1);
+                this.Display_NetworkAddress((int)NETWORK_ADDR_TYPE.NETWORK_SUBNET);
             }
         }
 
@@ -728,7 +728,7 @@ namespace QualeRia.ucPanel
             if (!Check_NetworkAddressRule(this.ipCtl_Gateway.Text))
             {
                 ShowLocalizedMessage("NetworkError");
-                this.Display_NetworkAddress(2);
+                this.Display_NetworkAddress((int)NETWORK_ADDR_TYPE.NETWORK_GATEWAY);
             }
         }
 
@@ -737,7 +737,7 @@ namespace QualeRia.ucPanel
             if (!Check_NetworkAddressRule(this.ipCtl_DNS.Text))
             {
                 ShowLocalizedMessage("NetworkError");
-                this.Display_NetworkAddress(3);
+                this.Display_NetworkAddress((int)NETWORK_ADDR_TYPE.NETWORK_DNS);
             }
         }
 
@@ -750,7 +750,7 @@ namespace QualeRia.ucPanel
             if (!Check_NetworkAddressRuleAtLeave(this.ipCtl_IPAddr.Text))
             {
                 ShowLocalizedMessage("IPError");
-                this.Display_NetworkAddress(0);
+                this.Display_NetworkAddress((int)NETWORK_ADDR_TYPE.NETWORK_IP);
                 this.ipCtl_IPAddr.Focus();
             }
         }
@@ -759,7 +759,7 @@ namespace QualeRia.ucPanel
             if (!Check_NetworkAddressRuleAtLeave(this.ipCtl_SubnetMask.Text))
             {
                 ShowLocalizedMessage("SubnetmaskError");
-                this.Display_NetworkAddress(1);
+                this.Display_NetworkAddress((int)NETWORK_ADDR_TYPE.NETWORK_SUBNET);
                 this.ipCtl_SubnetMask.Focus();
             }
         }
@@ -769,7 +769,7 @@ namespace QualeRia.ucPanel
             if (!Check_NetworkAddressRuleAtLeave(this.ipCtl_Gateway.Text))
             {
                 ShowLocalizedMessage("GatewayError");
-                this.Display_NetworkAddress(2);
+                this.Display_NetworkAddress((int)NETWORK_ADDR_TYPE.NETWORK_GATEWAY);
                 this.ipCtl_Gateway.Focus();
             }
         }
@@ -779,7 +779,7 @@ namespace QualeRia.ucPanel
             if (!Check_NetworkAddressRuleAtLeave(this.ipCtl_DNS.Text))
             {
                 ShowLocalizedMessage("DNSError");
-                this.Display_NetworkAddress(3);
+                this.Display_NetworkAddress((int)NETWORK_ADDR_TYPE.NETWORK_DNS);
                 this.ipCtl_DNS.Focus();
             }
         }
