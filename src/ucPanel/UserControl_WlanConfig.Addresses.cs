@@ -520,7 +520,7 @@ namespace QualeRia.ucPanel
             // Allocate buffer to store Struct binary data
             IntPtr bufIntPtr = Marshal.AllocHGlobal(size);
 
-            // Marshal.StructToPtr will allocated enough memory to store struct information.
+            // Marshal.StructureToPtr copies the struct into that buffer.
             Marshal.StructureToPtr(wlanConfig, bufIntPtr, false);
 
             // Copy info at specific location
@@ -545,7 +545,7 @@ namespace QualeRia.ucPanel
             // Allocate buffer to store Struct binary data
             IntPtr bufIntPtr = Marshal.AllocHGlobal(size);
 
-            // Marshal.StructToPtr will allocated enough memory to store struct information.
+            // Marshal.StructureToPtr copies the struct into that buffer.
             Marshal.StructureToPtr(wlanConfig_INC, bufIntPtr, false);
 
             // Copy info at specific location
