@@ -421,7 +421,6 @@ namespace QualeRia.ucPanel
                         // Only the lDataSize bytes actually received are written, not the whole 3 MiB
                         // buffer.
                         stream.Write(imageBuffer, 0, lDataSize);
-                        stream.Close();
                     }
 
                     if (checkBox_openFolder.Checked == true)
