@@ -15,9 +15,7 @@ namespace QualeRia.ucPanel
         {
             if (textBox_TOFMargin.Text == "")
             {
-                // This restores intDensity, not a TOF margin value, while the message names
-                // TOFMargin.
-                textBox_TOFMargin.Text = WingUtility.prtConfig.intDensity.ToString();
+                textBox_TOFMargin.Text = WingUtility.prtConfig.intTofMargin.ToString();
                 ShowLocalizedMessage("InvalidValue127", "TOFMargin", MessageBoxButtons.OK, MessageBoxIcon.None);
             }
         }

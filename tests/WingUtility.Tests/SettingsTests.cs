@@ -137,6 +137,7 @@ namespace WingUtility.Tests
                 {
                     s.Printer.Config[4] = 40;                                   // power-off timeout
                     s.Printer.Config[Body(s.Printer) + 66] = 2;                 // MaxPrintSpeed
+                    s.Printer.Config[Body(s.Printer) + 61] = 3;                 // TOF margin
                 }
                 s.Connected();
                 var c = s.Config;
@@ -148,6 +149,9 @@ namespace WingUtility.Tests
                 Assert.Equal(3, Session.Of<ComboBox>(c, "comboBoxInterface").SelectedIndex);       // BT + Wi-Fi
                 Assert.Equal("00:11:22:33:44:55", Session.Of<Label>(c, "label_BTMac").Text);
                 Assert.Equal("0000", Session.Of<TextBox>(c, "textBox_PinCode").Text);
+                var tof = Session.Of<TextBox>(c, "textBox_TOFMargin");
+                App.Ui(() => { tof.Text = ""; App.Click(c, "TofMargin_LeaveCheck"); });   // an emptied field shows the printer's value again
+                Assert.Equal("3", App.Ui(() => tof.Text));
             }
         }
 
