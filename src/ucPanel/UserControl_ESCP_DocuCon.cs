@@ -500,12 +500,17 @@ namespace QualeRia.ucPanel
              // loop rewrites that byte in place.
              CMD_ESCP_Cnt = cnt;
 
-             // A logo number of 0 means "all". Without it, the Convert.ToByte call throws on an
-             // empty field or a value above 255.
+             // A logo number of 0 means "all". An ID field that is empty or above 255 is refused.
              if (radioButton_all.Checked)
                 CIP[cnt++] = 0x00;
              else if (radioButton_Selection.Checked)
-                CIP[cnt++] = Convert.ToByte(textBox_SelectedImageNum.Text);
+             {
+                if (!byte.TryParse(textBox_SelectedImageNum.Text, out CIP[cnt++]))
+                {
+                    ShowLocalizedMessage("IDNumberisNot");
+                    return;
+                }
+             }
 
              // The size byte is 0 for normal, 1 for double width, 2 for double height and 3 for
              // both.

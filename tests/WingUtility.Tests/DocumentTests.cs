@@ -229,6 +229,9 @@ namespace WingUtility.Tests
                 App.Ui(() => App.Click(page, "button_Add_Click"));
                 Assert.Contains(Session.Text("FileCountLimit"), Session.Messages());
                 Assert.Equal(255, count());
+
+                App.Ui(() => { App.Field<RadioButton>(page, "radioButton_Selection").Checked = true; App.Click(page, "button_Print_Click"); });   // no ID given
+                Assert.Contains(Session.Text("IDNumberisNot"), Session.Messages());
             }
         }
 
