@@ -657,11 +657,13 @@ namespace QualeRia.ucPanel
 
          private void UserControl_ESCP_DocuCon_VisibleChanged(object sender, EventArgs e)
          {
-             // The unmanaged buffer is freed whenever the control is hidden.
-             // ESCPDocuCon_InitiateDisplay allocates a new one.
+             // The unmanaged buffer is freed whenever the control is hidden, and the pointer is
+             // cleared so that a later free does nothing. ESCPDocuCon_InitiateDisplay allocates a
+             // new one.
              if (this.Visible == false)
              {
                  Marshal.FreeHGlobal(GlobalBuffer);
+                 GlobalBuffer = IntPtr.Zero;
              }
          }
 
