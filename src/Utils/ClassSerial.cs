@@ -262,7 +262,7 @@ namespace QualeRia.Utils
 					try
 					{
 						numbytes = serialport.Read(cbufRecv, 0, size);
-						intPortReceivedData = 0;
+						intPortReceivedData = serialport.BytesToRead;
 					}
 					catch (Exception es)
 					{
@@ -296,7 +296,7 @@ namespace QualeRia.Utils
 			try
 			{
 				serialport.Read(cbufRecv, 0, size);
-				intPortReceivedData = 0;
+				intPortReceivedData = serialport.BytesToRead;
 			}
 			catch (Exception es)
 			{
@@ -326,7 +326,7 @@ namespace QualeRia.Utils
 			try
 			{
 				ReceivedBytes = serialport.Read(cbufRecv, 0, size);
-				intPortReceivedData = 0;
+				intPortReceivedData = serialport.BytesToRead;
             }
 			catch (Exception es)
 			{
