@@ -19,7 +19,7 @@ namespace ARFONT_UTIL
         public static extern StringBuilder GetBMFString(StringBuilder fontname, StringBuilder saveBMFname, int fotnstyle, float fontsize, int startcode, int endcode, byte CharSet, int res);
 
         [DllImport(ARFONTDLL, EntryPoint = "GetBMFStringEx", CharSet = CharSet.Ansi, CallingConvention = CallingConvention.Cdecl)]
-        public static extern StringBuilder GetBMFStringEx(StringBuilder fontname, StringBuilder saveBMFname, int fontweight, int italic, int strikeout, int underline, int startcode, int endcode, int res);
+        public static extern StringBuilder GetBMFStringEx(StringBuilder fontname, StringBuilder saveBMFname, int fontweight, int italic, int strikeout, int underline, float fontsize, int startcode, int endcode, byte CharSet, int res);
 
         /// <summary>
         /// The CPF calls add a multi-byte code range and an addheader flag on top of the
